@@ -7,9 +7,9 @@ using Util;
 using UserControls;
 using Log;
 using Services;
-using Data.AMS;
+using static Data.AMS;
 using HttpServiceManager = HttpServices.HttpServiceManager;
-using Data.AMSView;
+using static Data.AMSView;
 using MessageService;
 using UI.Properties;
 

@@ -9,7 +9,7 @@ using Log;
 using Util;
 using UserControls;
 using Services;
-using Data.AMS;
+using static Data.AMS;
 using MessageService;
 namespace UI
 {

@@ -10,6 +10,7 @@ using HttpServices;
 using MessageService;
 using Log;
 using UserControls;
+using Services;
 
 namespace UI
 {

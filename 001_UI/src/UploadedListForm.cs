@@ -11,7 +11,7 @@ using TemplateViewDataTable = Data.AMSView.TemplateViewDataTable;
 using TemplateViewRow = Data.AMSView.TemplateViewRow;
 using HttpServiceManager = HttpServices.HttpServiceManager;
 using UserControls;
-using UserControls.TemplateItem;
+using static UserControls.TemplateItem;
 using MyMessageBox = UserControls.MyMessageBox;
 using Util;
 using UI.Properties;

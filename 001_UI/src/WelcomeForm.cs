@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 using Util;
-using ApplicationData;
 using Log;
 using HttpServices;
 using UI;

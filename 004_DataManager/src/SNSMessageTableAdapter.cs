@@ -2,7 +2,7 @@ using System.Linq;
 using System.Text;
 using Util;
 using System.Data.SQLite;
-using Data.AMS;
+using static Data.AMS;
 
 namespace DataManager
 {

@@ -1,9 +1,9 @@
 using System;
 using HttpServices;
 using DataManager;
-using Data.AMS;
+using static Data.AMS;
 using Util;
-using Data.AMSView;
+using static Data.AMSView;
 using System.IO;
 
 namespace Services

@@ -2,7 +2,7 @@ using System;
 using HttpServices;
 using Util;
 using DataManager;
-using Data.AMS;
+using static Data.AMS;
 
 namespace Services
 {

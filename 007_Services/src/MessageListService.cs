@@ -1,9 +1,9 @@
 using System;
 using HttpServices;
 using Util;
-using Data.AMS;
+using static Data.AMS;
 using DataManager;
-using Data.AMSView;
+using static Data.AMSView;
 
 namespace Services
 {

@@ -1,6 +1,6 @@
 using HttpServices;
 using DataManager;
-using Data.AMS;
+using static Data.AMS;
 using Util;
 
 namespace Services

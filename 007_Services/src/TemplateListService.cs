@@ -1,8 +1,8 @@
 using System;
 using System.Data;
 using DataManager;
-using Data.AMS;
-using Data.AMSView;
+using static Data.AMS;
+using static Data.AMSView;
 using Util;
 using HttpServices;
 

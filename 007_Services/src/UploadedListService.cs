@@ -1,7 +1,7 @@
 using System;
 using HttpServices;
 using Data;
-using Data.AMS;
+using static Data.AMS;
 using Util;
 
 namespace Services

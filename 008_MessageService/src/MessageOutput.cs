@@ -23,7 +23,7 @@ namespace MessageService
         // 戻り
         //   Windows.Forms.DialogResult
         //
-        public static DialogResult ShowDialog(string id, string[] param)
+        public static DialogResult ShowDialog(string id, params string[] param)
         {
             string message = GetMessageById(id, param);
 
@@ -58,7 +58,7 @@ namespace MessageService
         // 戻り
         //   メッセージ
         //
-        public static string GetMessageById(string id, string[] param)
+        public static string GetMessageById(string id, params string[] param)
         {
             //データが無い時は読込む
             if (MessageDataTable == null)

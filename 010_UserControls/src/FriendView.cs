@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 
-using Data.AMS;
+using static Data.AMS;
 
 namespace UserControls
 {

@@ -4,14 +4,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using System.Drawing;
-using Data.AMS;
-using Data.AMSView;
-using Data.Site;
-using AMS.Common;
+using static Data.AMS;
+using static Data.AMSView;
 using Services;
 using UserControls;
-using Reader.TagSDK2008;
-using AMS.Model;
 using Util;
 using Log;
 
