@@ -62,6 +62,22 @@ namespace UI
         {
             InitializeComponent();
             this.Init();
+            this.animationListService.ExportSucceeded += new EventHandler(this.animationListService_ExportSucceeded);
+        }
+
+        /// <summary>
+        /// エクスポート成功: raised on the export thread, so the box is shown through the export
+        /// button, whose window belongs to the UI thread (this form itself is never shown).
+        /// </summary>
+        private void animationListService_ExportSucceeded(object sender, EventArgs e)
+        {
+            this.btn_Export.BeginInvoke(new MethodInvoker(delegate
+            {
+                MessageBoxEx msg = new MessageBoxEx();
+                msg.myMessageBox.MsgType = UserControls.MyMessageBox.MessageBoxType.ExportSuccess;
+                msg.myMessageBox.RefreshMyMessageBox();
+                msg.ShowDialog();
+            }));
         }
 
         public void FormLoad()

@@ -65,6 +65,22 @@ namespace UI
 
             //コントロールのスタイルを設定する
             FormControlsSetting.SetFormControls(this, "AnimationPreviewForm.xml");
+            this.animationListViewService.ExportSucceeded += new EventHandler(this.animationListViewService_ExportSucceeded);
+        }
+
+        /// <summary>
+        /// エクスポート成功: raised on the export thread, so the box is shown through the export
+        /// button, whose window belongs to the UI thread (this form itself is never shown).
+        /// </summary>
+        private void animationListViewService_ExportSucceeded(object sender, EventArgs e)
+        {
+            this.btn_Export.BeginInvoke(new MethodInvoker(delegate
+            {
+                MessageBoxEx msg = new MessageBoxEx();
+                msg.myMessageBox.MsgType = UserControls.MyMessageBox.MessageBoxType.ExportSuccess;
+                msg.myMessageBox.RefreshMyMessageBox();
+                msg.ShowDialog();
+            }));
         }
 
         # region フォーム初期化処理

@@ -501,7 +501,7 @@ namespace UI {
                     this.FormParameter.animationService,
                     this.FormParameter.templateId,
                     this.systemDate, 
-                    ref animationFileRow);
+                    out animationFileRow);
                     // This is written to the field rather than through FormParameter so that the
                     // caller can read animationId and userName back after the dialog closes.
                     this.formParam.animationId = this.maxId;

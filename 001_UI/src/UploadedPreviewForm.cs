@@ -625,10 +625,10 @@ namespace UI
         private void PlayAnim()
         {
             //取出音乐信息
-            byte[] musicBytes = animationService.MusicWave;
+            string musicBytes = animationService.MusicWave;
 
             //取出声音信息
-            byte[] soundBytes = null;
+            string soundBytes = null;
             if (!string.IsNullOrEmpty(animationService.Sound))
             {
                 soundBytes = animationService.SoundWave;

@@ -16,10 +16,10 @@ namespace Util
             }
             set
             {
-                // Trailing backslashes are stripped and exactly one is appended, so "C:\App\\" and
+                // Trailing separators are stripped and exactly one is appended, so "C:\App\\" and
                 // "C:\App" both become "C:\App\" and the path getters can concatenate without
                 // separators. A null value throws here.
-                applicationPath = value.TrimEnd("\\".ToCharArray()) + "\\";
+                applicationPath = value.TrimEnd('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             }
         }
 
@@ -27,7 +27,7 @@ namespace Util
         {
             get
             {
-                return applicationPath + "Data\\" + UserName + "\\" + Constants.ANIMATION_NAME + "\\";
+                return (applicationPath + "Data\\" + UserName + "\\" + Constants.ANIMATION_NAME + "\\").Replace('\\', Path.DirectorySeparatorChar);
             }
         }
 
@@ -35,7 +35,7 @@ namespace Util
         {
             get
             {
-                return applicationPath + "Data\\" + UserName + "\\" + Constants.TEMPLATE_NAME + "\\";
+                return (applicationPath + "Data\\" + UserName + "\\" + Constants.TEMPLATE_NAME + "\\").Replace('\\', Path.DirectorySeparatorChar);
             }
         }
 
@@ -196,7 +196,7 @@ namespace Util
             {
                 // Unlike the other path getters, this one creates the folder on first read, so
                 // every read touches the file system.
-                string path = applicationPath + "Data\\" + UserName + "\\DectFace\\";
+                string path = (applicationPath + "Data\\" + UserName + "\\DectFace\\").Replace('\\', Path.DirectorySeparatorChar);
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
@@ -215,7 +215,7 @@ namespace Util
         {
             get
             {
-                return applicationPath + "Data\\ServerTemplateImageCache\\";
+                return (applicationPath + "Data\\ServerTemplateImageCache\\").Replace('\\', Path.DirectorySeparatorChar);
             }
         }
 

@@ -19,7 +19,28 @@ namespace Util
             Vent,
             Festival,
             SearchResult,
-            None
+            None,
+            All,
+            DEFAULT,
+            MODIFY,
+            // The upper-case names index the same category arrays as Greet to SearchResult, so
+            // they are aliases with the same values.
+            GREET = Greet,
+            LOVE = Love,
+            VENT = Vent,
+            FESTIVAL = Festival,
+            SEARCHRESULT = SearchResult
+        }
+
+        /// <summary>
+        /// Category codes of templates and animations, as in ANIMATION_TYPE_NAME[1..4].
+        /// </summary>
+        public enum TemplateCtgTypes
+        {
+            Greet = 1,
+            Festival = 2,
+            Vent = 3,
+            Love = 4
         }
 
         /// <summary>
@@ -604,7 +625,7 @@ namespace Util
         /// <summary>
         /// 网站根目录
         /// </summary>
-        public static string ROOT = "http://www.cardsite.example/";
+        public static string ROOT = System.Configuration.ConfigurationManager.AppSettings["ServerRoot"] ?? "http://www.cardsite.example/";
         /// <summary>
         /// 下载动画URL
         /// </summary>

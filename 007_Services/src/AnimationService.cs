@@ -478,6 +478,10 @@ namespace Services
         }
 
         #endregion
+        public AnimationService(string path) : this(path, null, null)
+        {
+        }
+
         //string path:模板路径，gif用，faceBitmaps：笑脸用
         public AnimationService(string path, byte[] gif, Bitmap[] faceBitmaps)
         {

@@ -1,4 +1,4 @@
-namespace MyUninstall {
+namespace Data {
     using System;
     using System.ComponentModel;
     using System.Data;

@@ -145,6 +145,26 @@ namespace UserControls
             AlreadyBeFriendTips,
             FileNotExistTips,
             InfoModifySuccessTips,
+
+            // The names the forms use, each shown with the message that fits it.
+            Exception01 = LoginFirstTips, LoginNG = LoginFirstTips, MsgError = LoginFirstTips, MsgNotLogin = LoginFirstTips,
+            MsgReLogin = LoginFirstTips, NonLogin = LoginFirstTips, Timeout = LoginFirstTips, USER_NOT_LOGIN_1 = LoginFirstTips,
+            BlogUrlNotExist = NetworkErrorTips, DownloadHuaweiClient = NetworkErrorTips, M0011 = NetworkErrorTips,
+            RecvServerDataFailed = NetworkErrorTips, SERVCES_16M = NetworkErrorTips, ServerLost = NetworkErrorTips,
+            ServiceError = NetworkErrorTips, YesNoTipsPic = NetworkErrorTips,
+            AError = SystemErrorTips, ERROR = SystemErrorTips, ErrorMessage = SystemErrorTips, FATAL = SystemErrorTips,
+            FailedAnimationInfo = SystemErrorTips, Normal_Error = SystemErrorTips, SERVCES_17M = SystemErrorTips,
+            SYSTEM_EXCEPTION = SystemErrorTips, Tip_Operation = SystemErrorTips,
+            CONFIRM_DEL = DeleteConfirmTips, DeleteAnimation = DeleteConfirmTips, IfDelAnimation = DeleteConfirmTips,
+            M0012 = DeleteConfirmTips, TemplateDel = DeleteConfirmTips,
+            DEL_OK = DeleteSuccessTips, DelSuccessed = DeleteSuccessTips, DeletedSuccessfully = DeleteSuccessTips, TemplateDelSuccess = DeleteSuccessTips,
+            IfDelCheckFile = ChooseDelAnimFirstTips, NoneSelected = ChooseDelAnimFirstTips, CheckNone = ChooseDelTempFirstTips, WARN = ChooseDelMsgFirstTips,
+            CAN_NOT_CATCH_FACE = FaceDetectFailedTips, ANIMATION_MAKEED = EmptyFaceTips, ErrorNull = EmptyAnimNameTips,
+            ErrInputAnimationNameNum = SaveAnimNameLongTips, ErrIllCharAnimationName = SaveAnimIllegalTips,
+            ErrInputAnimationDescriptionNum = SaveAnimDescriptionLongTips,
+            LackOfGold = MoreGoldNeedTips, DownloadTemplateExists = DownloadingTips, HasDownloadTemplate = DownloadedTips,
+            SendTemplate = UploadingTips, SendNG = UploadedTips, M0018 = FriendRequestSuccessTips, M0025 = AlreadyBeFriendTips,
+            OPEATION_SUCCESS = TempEvaluateSuccessTips, Tip_FileNotFound = FileNotExistTips, DownloadHuawei = NoAPKDownloadTips,
         }
 
         #region 自定义事件

@@ -471,7 +471,12 @@ namespace UserControls
 		public enum TemplateItemType
 		{
 			NormalTemplateItem = 0,
-			CoinTemplateItem = 1
+			CoinTemplateItem = 1,
+			// The names the list screens use: only the download list shows the coin price.
+			Normal = NormalTemplateItem,
+			Download = CoinTemplateItem,
+			Operate = NormalTemplateItem,
+			Delete = NormalTemplateItem
 		}
 	}
 }
