@@ -373,7 +373,7 @@ namespace StubServer
                         o.Add(new XElement("message",
                             new XElement("category", message.Category), new XElement("content", message.Content),
                             new XElement("fromUser", message.From), new XElement("userId", message.UserId),
-                            new XElement("response", message.Response), new XElement("time", message.Time.ToString("yyyy-MM-dd HH:mm:ss")),
+                            new XElement("response", message.Response), new XElement("time", message.Time.ToString("yyyyMMddHHmmss")),
                             new XElement("url", message.Url.Length > 0 ? baseUrl + message.Url : ""), new XElement("size", message.Size),
                             new XElement("templateCategory", message.TemplateCategory), new XElement("templateId", message.TemplateId)));
                     }
