@@ -11,15 +11,12 @@ namespace Tests
     /// <summary>Template packages and animations made by the tests themselves, in the program's container format.</summary>
     public static class Samples
     {
-        static bool configured;
-
         /// <summary>Points the program's Config at dir. Config.CreateConfig runs once per process, as in Program.Main.</summary>
         public static void UseAppFolder(string dir)
         {
-            if (!configured)
+            if (Constants.SUB_FILE_MAP.Count == 0)
             {
                 Config.CreateConfig(dir);
-                configured = true;
             }
             Config.GetConfig().ApplicationPath = dir;
         }

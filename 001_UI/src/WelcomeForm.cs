@@ -29,6 +29,7 @@ namespace UI
         private System.Windows.Forms.PictureBox pbxEnterSite;
         private System.Windows.Forms.Timer timerEnterSite;
         private System.Windows.Forms.PictureBox pbxSiteAddress;
+        private System.Windows.Forms.PictureBox pbRegiste;
         public LoginForm loginForm;
         public System.Windows.Forms.Panel pnlUserLogin;
         public System.Windows.Forms.Panel pnlLoginUserInfo;
@@ -50,6 +51,7 @@ namespace UI
             this.pnlWel = new System.Windows.Forms.Panel();
             this.pbxDownload = new System.Windows.Forms.PictureBox();
             this.pbxSiteAddress = new System.Windows.Forms.PictureBox();
+            this.pbRegiste = new System.Windows.Forms.PictureBox();
             this.pbxEnterSite = new System.Windows.Forms.PictureBox();
             this.pbxSite = new System.Windows.Forms.PictureBox();
             this.pbxTipsB = new System.Windows.Forms.PictureBox();
@@ -61,6 +63,7 @@ namespace UI
             this.pnlWel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbxDownload)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbxSiteAddress)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbRegiste)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbxEnterSite)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbxSite)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbxTipsB)).BeginInit();
@@ -74,6 +77,7 @@ namespace UI
             this.pnlWel.BackColor = System.Drawing.Color.FromArgb(178, 213, 243);
             this.pnlWel.Controls.Add(this.pbxDownload);
             this.pnlWel.Controls.Add(this.pbxSiteAddress);
+            this.pnlWel.Controls.Add(this.pbRegiste);
             this.pnlWel.Controls.Add(this.pbxEnterSite);
             this.pnlWel.Controls.Add(this.pbxSite);
             this.pnlWel.Controls.Add(this.pbxTipsB);
@@ -113,6 +117,17 @@ namespace UI
             this.pbxSiteAddress.TabIndex = 13;
             this.pbxSiteAddress.TabStop = false;
             this.pbxSiteAddress.Click += new System.EventHandler(this.pictureBox3_Click);
+            // 
+            // pbRegiste
+            // 
+            this.pbRegiste.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pbRegiste.Image = ((System.Drawing.Image)(resources.GetObject("pbRegiste.Image")));
+            this.pbRegiste.Location = new System.Drawing.Point(585, 252);
+            this.pbRegiste.Name = "pbRegiste";
+            this.pbRegiste.Size = new System.Drawing.Size(100, 23);
+            this.pbRegiste.TabIndex = 14;
+            this.pbRegiste.TabStop = false;
+            this.pbRegiste.Click += new System.EventHandler(this.pbRegiste_Click);
             // 
             // pbxEnterSite
             // 
@@ -212,6 +227,7 @@ namespace UI
             this.pnlWel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pbxDownload)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbxSiteAddress)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbRegiste)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbxEnterSite)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbxSite)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbxTipsB)).EndInit();
@@ -448,5 +464,14 @@ namespace UI
         }
 
         private FormParam formParam;
+
+        /// <summary>
+        /// Nothing on the welcome page reads it yet; MainForm hands over the shared task list as it
+        /// does to the other screens.
+        /// </summary>
+        public struct FormParam
+        {
+            public UserControls.DownloadTaskListView DownloadTaskView;
+        }
     }
 }
