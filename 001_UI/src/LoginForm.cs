@@ -42,8 +42,11 @@ namespace UI
         {
             InitializeComponent();
 
-            //the shadow of the form
-            SetClassLong(Handle, GCL_STYLE, GetClassLong(Handle, GCL_STYLE) | CS_DropSHADOW);
+            //the shadow of the form (user32 exists on Windows only)
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                SetClassLong(Handle, GCL_STYLE, GetClassLong(Handle, GCL_STYLE) | CS_DropSHADOW);
+            }
 
             //Set the controls' name,text,and so on in this form
             FormControlsSetting.SetFormControls(this, "LoginForm.xml");
