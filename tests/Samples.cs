@@ -69,7 +69,8 @@ namespace Tests
                 "<content><type>" + type + "</type><id>" + id + "</id><name>" + name + "</name>"
                 + "<description maxLength=\"60\">sample</description><faceThumbnail>thumbnailFace.png</faceThumbnail>"
                 + "<faceThumbnail64x64>thumbnailFace64x64.png</faceThumbnail64x64><music>music.mp3</music></content>");
-            parts[Constants.TEMPLATE_SUB_FILE_NAME_MUSIC] = new byte[] { 0xFF, 0xFB, 0x90, 0x00 };
+            // A real MP3 (the server's sample), so that playing and exporting can decode it.
+            parts[Constants.TEMPLATE_SUB_FILE_NAME_MUSIC] = File.ReadAllBytes(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "ServerSample", "music.mp3"));
             parts[Constants.TEMPLATE_SUB_FILE_NAME_GIF] = Gif(frames);
             var cfg = new StringBuilder("<config>");
             for (int i = 0; i < frames; i++)

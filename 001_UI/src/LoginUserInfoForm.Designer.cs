@@ -67,7 +67,7 @@ namespace UI
             this.usrNickName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.usrNickName.ForeColor = System.Drawing.Color.SteelBlue;
             this.usrNickName.Location = new System.Drawing.Point(120, 55);
-            this.usrNickName.MaximumSize = new System.Drawing.Size(180, 16);
+            this.usrNickName.MaximumSize = new System.Drawing.Size(180, 0);
             this.usrNickName.Name = "usrNickName";
             this.usrNickName.Size = new System.Drawing.Size(0, 16);
             this.usrNickName.TabIndex = 1;

@@ -84,6 +84,7 @@ namespace UI
             this.pnlMessageList = this.AddScreen(this.messageListForm, "pnlMessageList");
             this.screenPanels = new Panel[] { this.pnlWel, this.pnlSNSMain, this.pnlTemplateList, this.pnlDownLoadList,
                                               this.pnlAnimationList, this.pnlUploadedList, this.pnlFriendList, this.pnlMessageList };
+            this.FitScreens();
 
             // Every screen gets the one shared task list.
             WelcomeForm.FormParam welcomeParam = new WelcomeForm.FormParam();
@@ -127,6 +128,44 @@ namespace UI
             panel.Visible = false;
             this.pnlContent.Controls.Add(panel);
             return panel;
+        }
+
+        /// <summary>
+        /// Sizes the content area to the largest screen. The editor and the previews that the list
+        /// screens lay over their lists are taller than the list panels, so every panel takes the
+        /// content area's height; its children keep their places while it grows (with Anchor None
+        /// they would move by half the growth). Screens scaled to the system font fit as well.
+        /// </summary>
+        private void FitScreens()
+        {
+            System.Drawing.Size size = this.pnlContent.Size;
+            foreach (Panel panel in this.screenPanels)
+            {
+                size.Width = Math.Max(size.Width, panel.Width);
+                size.Height = Math.Max(size.Height, panel.Height);
+                foreach (Control child in panel.Controls)
+                {
+                    size.Height = Math.Max(size.Height, child.Bottom);
+                }
+            }
+            this.pnlContent.Size = size;
+            this.ClientSize = new System.Drawing.Size(size.Width, this.pnlContent.Top + size.Height);
+            this.pnlNavi.Width = size.Width;
+            this.downloadTaskView.Left = size.Width - this.downloadTaskView.Width;
+            foreach (Panel panel in this.screenPanels)
+            {
+                AnchorStyles[] anchors = new AnchorStyles[panel.Controls.Count];
+                for (int i = 0; i < anchors.Length; i++)
+                {
+                    anchors[i] = panel.Controls[i].Anchor;
+                    panel.Controls[i].Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                }
+                panel.Height = size.Height;
+                for (int i = 0; i < anchors.Length; i++)
+                {
+                    panel.Controls[i].Anchor = anchors[i];
+                }
+            }
         }
 
         /// <summary>
@@ -195,6 +234,8 @@ namespace UI
                 Config.GetConfig().IsTemplateUpdated = false;
                 this.templateListForm.FormLoad();
             }
+            // An animation saved in the editor is added to the loaded animation list.
+            this.LoadAnimationList();
         }
 
         public void ShowDownloadTemplateList()
@@ -210,6 +251,11 @@ namespace UI
         public void ShowAnimationList()
         {
             this.ShowPanel(this.pnlAnimationList);
+            this.LoadAnimationList();
+        }
+
+        private void LoadAnimationList()
+        {
             if (!this.isAnimationListLoaded || Config.GetConfig().IsAnimationUpdated)
             {
                 this.isAnimationListLoaded = true;
@@ -309,6 +355,8 @@ namespace UI
             Config.GetConfig().IsTemplateUpdated = true;
             Config.GetConfig().IsAnimationUpdated = true;
             this.messageListForm.IsLoad = false;
+            // The store's download addresses of priced templates carry the session they were read with.
+            this.isDownloadListLoaded = false;
         }
 
         public void ShowUploadAnimList()

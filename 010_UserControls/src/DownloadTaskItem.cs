@@ -353,6 +353,8 @@ public class DownloadTaskItem : UserControl {
       // size through ProgressBarValue.
       this.BeginInvoke(prgDelegate, new Object[]{total});
     }
+    // Gives the connection back: an open response holds one of the two per server.
+    wr.Close();
     byte[] file_byte_data = mstream.ToArray();
     this.templateData = file_byte_data;
       // templateType indexes ANIMATION_TYPE_NAME. A value out of range throws, and the catch

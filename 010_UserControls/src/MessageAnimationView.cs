@@ -19,7 +19,8 @@ namespace UserControls
     {
         private MessageItem[] messageItems;
 
-        private List<MessageItemAnimation> Items;
+        // Empty until messages are shown, so that marking a deleted animation finds nothing.
+        private List<MessageItemAnimation> Items = new List<MessageItemAnimation>();
 
         private List<Point> pointList;
         private MessageViewDataTable messageInfoTable;

@@ -1,6 +1,7 @@
 // STAND-IN: FaceDect found faces with a native computer-vision library that can't be had here.
 // This plain stand-in takes every picture as holding one face, its central square, and writes
-// that crop to a temp file; it recognises no special ("ManyU") image kind.
+// that crop to the user's face folder (Config.DectFacePath), where the editor's face list reads
+// its faces from; it recognises no special ("ManyU") image kind.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -40,11 +41,12 @@ namespace FaceDect
         }
 
         /// <summary>
-        /// Writes each face found to a temp JPEG file and returns the paths (here always one).
+        /// Writes each face found as a JPEG file into the user's face folder and returns the paths
+        /// (here always one).
         /// </summary>
         public string[] getFacePath()
         {
-            string facePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".jpg");
+            string facePath = Path.Combine(Util.Config.GetConfig().DectFacePath, Guid.NewGuid().ToString() + ".jpg");
             using (Bitmap image = new Bitmap(imagePath))
             using (Bitmap face = CropCentralSquare(image))
             {
