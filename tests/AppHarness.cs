@@ -21,6 +21,8 @@ namespace Tests
             Samples.Run("cp", "-r \"" + System.IO.Path.Combine(bin, "Resource") + "\" \"" + dir + "\"");
             Samples.UseAppFolder(dir);
             Config.ResetConfig();
+            // A saved "auto sign-in" of an earlier run would sign in by itself.
+            UI.Properties.Settings.Default.Reset();
             TestServer.Start();
             var main = new MainForm();
             main.Show();
