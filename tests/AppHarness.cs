@@ -22,7 +22,8 @@ namespace Tests
             Samples.UseAppFolder(dir);
             Config.ResetConfig();
             // A saved "auto sign-in" of an earlier run would sign in by itself.
-            UI.Properties.Settings.Default.Reset();
+            var settings = typeof(MainForm).Assembly.GetType("UI.Properties.Settings");
+            ((System.Configuration.ApplicationSettingsBase)settings.GetProperty("Default").GetValue(null)).Reset();
             TestServer.Start();
             var main = new MainForm();
             main.Show();
