@@ -5,7 +5,7 @@ dotnet build tests/Tests.csproj -nologo -v q || { echo "0 passed, 1 failed"; exi
 RUNNER="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 rm -f TestResults.xml
 xvfb-run -a -s "-screen 0 1280x1024x24" \
-  mono --debug "$RUNNER" tests/bin/Debug/net48/Tests.dll -parallel none -noshadow -xml TestResults.xml
+  timeout 2400 mono --debug "$RUNNER" tests/bin/Debug/net48/Tests.dll -parallel none -noshadow -xml TestResults.xml
 rc=$?
 [ -s TestResults.xml ] || { echo "0 passed, 1 failed"; exit 1; }
 awk -F'"' '/<assembly /{for(i=1;i<NF;i++){

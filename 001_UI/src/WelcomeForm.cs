@@ -460,7 +460,7 @@ namespace UI
 
         private void pictureBox3_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, "http://www.site.example/");
+            Help.ShowHelp(this, Constants.LINK_HOME_PAGE);
         }
 
         private FormParam formParam;
