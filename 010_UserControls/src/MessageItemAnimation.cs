@@ -294,6 +294,8 @@ namespace UserControls
                     this.BeginInvoke(this.pd, new object[] { p.ToString("0") + "%" });
                     System.Threading.Thread.Sleep(10);
                 }
+                // Gives the connection back: an open response holds one of the two per server.
+                response.Close();
                 byte[] arrayData = full.ToArray();
                 // The trailing backslash is trimmed so exactly one separator precedes the name. A
                 // new Guid keeps concurrent downloads from sharing a file.
