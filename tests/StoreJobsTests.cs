@@ -138,7 +138,8 @@ namespace Tests
                 };
                 timer.Start();
                 action();
-                Assert.True(AppHarness.Pump(done, 30000));
+                // The success box follows the files; it is answered before the timer goes.
+                Assert.True(AppHarness.Pump(() => done() && seen.Contains(MyMessageBox.MessageBoxType.ExportSuccess.ToString()), 30000));
             }
             return seen;
         }
