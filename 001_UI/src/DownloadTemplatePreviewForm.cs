@@ -110,13 +110,26 @@ namespace UI
             lblTemplateInfo.Text = formParam.TemplateDescription;
             //缩略图(服务器地址或本地缓存路径)
             picThumbnail.Image = null;
+            picAnimation.Image = null;
             if (!string.IsNullOrEmpty(formParam.Thumbnail))
             {
-                picThumbnail.Load(formParam.Thumbnail);
+                // In the background: a blocking load here can wait for ever for a connection that
+                // the list's own picture loads keep until this thread is free again.
+                picThumbnail.LoadAsync(formParam.Thumbnail);
             }
-            picAnimation.Image = picThumbnail.Image;
             this.Refresh();
             PlayMovie();
+        }
+
+        /// <summary>
+        /// The thumbnail stands in the movie's place until the movie is there.
+        /// </summary>
+        private void picThumbnail_LoadCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            if (this.movie == null)
+            {
+                picAnimation.Image = picThumbnail.Image;
+            }
         }
 
         /// <summary>
