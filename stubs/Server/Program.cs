@@ -3,11 +3,14 @@
 //   Server.exe start [--port 8710] [--data DIR] [--messages Message.xml]
 //   Server.exe add-template PACKAGE [--price N] [--freetime N] [--data DIR]
 //   Server.exe add-news TITLE BODY [--data DIR]
+//   Server.exe add-message USER CATEGORY TEXT [--template ID] [--data DIR]
+//     (a message from the operators, such as 12 or, with --template, 13 to 15 and 24)
 // PACKAGE is a folder or a zip holding the 10 template parts (see README.md and sample/).
 // There is no command for gold coins: users start with 0.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 
 namespace StubServer
@@ -53,15 +56,42 @@ namespace StubServer
                 {
                     Console.WriteLine("News item " + store.AddNews(words[1], words[2]).Id + " stored");
                 }
+                else if (command == "add-message" && words.Count == 4)
+                {
+                    User user = store.FindUser(words[1]);
+                    if (user == null)
+                    {
+                        throw new InvalidDataException("there is no user " + words[1]);
+                    }
+                    Template template = null;
+                    if (options.TryGetValue("template", out value))
+                    {
+                        int id = int.Parse(value);
+                        template = store.Data.Templates.FirstOrDefault(t => t.Id == id);
+                        if (template == null)
+                        {
+                            throw new InvalidDataException("there is no template " + value);
+                        }
+                    }
+                    Message message = store.AddMessage(user.Name, words[2], "system", words[3]);
+                    if (template != null)
+                    {
+                        message.TemplateId = template.Id;
+                        message.TemplateCategory = template.Type;
+                    }
+                    store.Save();
+                    Console.WriteLine("Message " + message.Id + " to " + user.Name + " stored");
+                }
                 else
                 {
                     Console.Error.WriteLine("usage: Server.exe start [--port 8710] [--data DIR] [--messages Message.xml]\n"
                         + "       Server.exe add-template PACKAGE [--price N] [--freetime N] [--data DIR]\n"
-                        + "       Server.exe add-news TITLE BODY [--data DIR]");
+                        + "       Server.exe add-news TITLE BODY [--data DIR]\n"
+                        + "       Server.exe add-message USER CATEGORY TEXT [--template ID] [--data DIR]");
                     return 2;
                 }
             }
-            catch (Exception ex) when (ex is IOException || ex is FormatException || ex is System.Xml.XmlException || ex is UnauthorizedAccessException)
+            catch (Exception ex) when (ex is IOException || ex is InvalidDataException || ex is FormatException || ex is System.Xml.XmlException || ex is UnauthorizedAccessException)
             {
                 Console.Error.WriteLine(ex.Message);
                 return 1;
