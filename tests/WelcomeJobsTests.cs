@@ -156,6 +156,11 @@ namespace Tests
             Assert.Equal(me, Setting("UserName"));
             Assert.True((bool)Setting("IsChkAutoLogin"));
 
+            // Signed out again, the login panel offers the account just saved too, without a restart.
+            main.LogOff();
+            var saved = Field<ComboBox>(Login, "comboBox1").Items.Cast<System.Data.DataRowView>().Select(r => (string)r["UserName"]);
+            Assert.Equal(new[] { me, other }.OrderBy(n => n), saved.OrderBy(n => n));
+
             // The next start signs in by itself.
             main.Close();
             main.Dispose();

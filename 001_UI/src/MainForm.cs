@@ -338,6 +338,12 @@ namespace UI
             Config.GetConfig().IsTemplateUpdated = true;
             Config.GetConfig().IsAnimationUpdated = true;
             this.messageListForm.IsLoad = false;
+            // Shown again after a sign-out, the login panel reads the saved accounts anew (no automatic
+            // sign-in); a call from the middle of a login finds it shown and keeps the user's inputs.
+            if (!this.welcomeForm.pnlUserLogin.Visible)
+            {
+                this.welcomeForm.FormLoad(true);
+            }
             this.welcomeForm.pnlLoginUserInfo.Visible = false;
             this.welcomeForm.pnlUserLogin.Visible = true;
             this.ShowWelcome();
