@@ -10,7 +10,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Threading;
 
 namespace StubServer
@@ -66,8 +65,7 @@ namespace StubServer
                     Template template = null;
                     if (options.TryGetValue("template", out value))
                     {
-                        int id = int.Parse(value);
-                        template = store.Data.Templates.FirstOrDefault(t => t.Id == id);
+                        template = store.FindTemplate(value);
                         if (template == null)
                         {
                             throw new InvalidDataException("there is no template " + value);

@@ -191,6 +191,11 @@ namespace StubServer
             return Data.Users.FirstOrDefault(u => string.Equals(u.Name, name, StringComparison.OrdinalIgnoreCase));
         }
 
+        public Template FindTemplate(string id)
+        {
+            return Data.Templates.FirstOrDefault(t => t.Id.ToString() == id);
+        }
+
         public User CreateUser(string name, string password, string nickName, string mail)
         {
             User user = new User { Id = NextId(), Name = name, NickName = nickName ?? "", Mail = mail ?? "" };

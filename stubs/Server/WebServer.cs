@@ -246,7 +246,7 @@ namespace StubServer
 
         private Template FindTemplate(string id)
         {
-            Template template = store.Data.Templates.FirstOrDefault(t => t.Id.ToString() == id);
+            Template template = store.FindTemplate(id);
             if (template == null)
             {
                 throw new ApiError("207", "no such template");
@@ -681,7 +681,7 @@ namespace StubServer
             lock (store.Sync)
             {
                 User me = store.SessionUser(Get(q, "skey"));
-                Template template = store.Data.Templates.FirstOrDefault(t => t.Id.ToString() == Get(q, "id"));
+                Template template = store.FindTemplate(Get(q, "id"));
                 if (template == null)
                 {
                     Send(response, 404, "text/plain", Encoding.UTF8.GetBytes("no such template"));
