@@ -609,7 +609,7 @@ namespace UI
         /// </summary>
         private void pbxTips_Click(object sender, EventArgs e)
         {
-            if (viewData[(int)selectedIndex].Count == 0)
+            if ((selectedIndex != Constants.ViewList.All) && (viewData[(int)selectedIndex].Count == 0))
             {
                 this.timerDialog.Enabled = false;
                 this.pbxTipsB.BackgroundImage = Properties.Resources.pic_bubble_anim_nai;
