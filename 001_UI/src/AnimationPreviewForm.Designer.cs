@@ -215,7 +215,7 @@ namespace UI
             this.lblCreateTime.AutoSize = true;
             this.lblCreateTime.BackColor = System.Drawing.Color.Transparent;
             this.lblCreateTime.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCreateTime.Location = new System.Drawing.Point(120, 181);
+            this.lblCreateTime.Location = new System.Drawing.Point(120, 209);
             this.lblCreateTime.Margin = new System.Windows.Forms.Padding(0);
             this.lblCreateTime.Name = "lblCreateTime";
             this.lblCreateTime.Size = new System.Drawing.Size(0, 14);
@@ -227,7 +227,7 @@ namespace UI
             this.lblSize.AutoSize = true;
             this.lblSize.BackColor = System.Drawing.Color.Transparent;
             this.lblSize.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSize.Location = new System.Drawing.Point(120, 158);
+            this.lblSize.Location = new System.Drawing.Point(120, 181);
             this.lblSize.Margin = new System.Windows.Forms.Padding(0);
             this.lblSize.Name = "lblSize";
             this.lblSize.Size = new System.Drawing.Size(0, 14);
