@@ -701,6 +701,7 @@ namespace UI
                         // timerRegister's interval is 1500 ms, and its Tick handler sets
                         // DialogResult.OK before closing.
                         this.timerRegister.Start();
+                        this.DialogResult = DialogResult.OK;
                         this.Close();
                     }
                     else
