@@ -653,6 +653,12 @@ namespace UI
             {
                 return;
             }
+            if (operateFaceArray[chooseFaceIndex].BaseBitmap == null)
+            {
+                //打出错误信息
+                MessageService.MessageOutput.ShowDialog("W003"); //没有选择人脸
+                return;
+            }
             operateFaceArray[chooseFaceIndex].FaceLeftTopY = operateFaceArray[chooseFaceIndex].FaceLeftTopY + moveQuantity;
             operateFaceArray[chooseFaceIndex].FaceBitmap = CreateFaceBitmap(chooseFaceIndex);
             operateFaceArray[chooseFaceIndex].DisplayBitmap = AnimationManager.AnimationFileManager.CreateFaceBitmap(faceInfo[chooseFaceIndex], operateFaceArray[chooseFaceIndex].FaceBitmap);
@@ -673,6 +679,12 @@ namespace UI
             {
                 return;
             }
+            if (operateFaceArray[chooseFaceIndex].BaseBitmap == null)
+            {
+                //打出错误信息
+                MessageService.MessageOutput.ShowDialog("W003"); //没有选择人脸
+                return;
+            }
             operateFaceArray[chooseFaceIndex].FaceLeftTopX = operateFaceArray[chooseFaceIndex].FaceLeftTopX - moveQuantity;
             operateFaceArray[chooseFaceIndex].FaceBitmap = CreateFaceBitmap(chooseFaceIndex);
             operateFaceArray[chooseFaceIndex].DisplayBitmap = AnimationManager.AnimationFileManager.CreateFaceBitmap(faceInfo[chooseFaceIndex], operateFaceArray[chooseFaceIndex].FaceBitmap);
@@ -691,6 +703,12 @@ namespace UI
             }
             if (chooseFaceIndex == -1)
             {
+                return;
+            }
+            if (operateFaceArray[chooseFaceIndex].BaseBitmap == null)
+            {
+                //打出错误信息
+                MessageService.MessageOutput.ShowDialog("W003"); //没有选择人脸
                 return;
             }
             operateFaceArray[chooseFaceIndex].FaceLeftTopX = operateFaceArray[chooseFaceIndex].FaceLeftTopX + moveQuantity;
