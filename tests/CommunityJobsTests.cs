@@ -232,6 +232,20 @@ namespace Tests
             {
                 Assert.DoesNotContain(TestServer.Store.Data.Uploads, u => u.Owner == me);
             }
+
+            // Of two ticked uploads, one was already deleted elsewhere: the server refuses it, so it stays listed.
+            Assert.Equal("", upload.UploadAnimation("kept.zip", Samples.Animation(Path.Combine(dir, "made2"), "kept", 3)));
+            Assert.Equal("", upload.UploadAnimation("gone.zip", Samples.Animation(Path.Combine(dir, "made3"), "gone", 3)));
+            int gone = int.Parse(upload.uploadID);
+            AppHarness.Click(main, "btnSNSMain_Click");
+            AppHarness.Click(AppHarness.Get<SNSMainForm>(main, "snsMainForm"), "pbxUpload_Click");
+            lock (TestServer.Store.Sync)
+            {
+                TestServer.Store.Data.Uploads.RemoveAll(u => u.Id == gone);
+            }
+            view.templateItems.Where(i => i.Visible).ToList().ForEach(i => i.IsChecked = true);
+            Assert.Equal(new[] { "IfDelAnimation" }, Modal(() => AppHarness.Click(list, "picboxDel_Click")));
+            Assert.Equal(gone, view.templateItems.Single(i => i.Visible).TemplateId);
         }
 
         [Fact]

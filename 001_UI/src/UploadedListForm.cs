@@ -584,9 +584,14 @@ namespace UI
                     string strReturnCode = "";
                     foreach (TemplateViewRow row in dtSelectedAnimation)
                     {
-                        // Each selected item is deleted on the server with its own call. Only the
-                        // code returned by the last call is kept and checked below.
-                        strReturnCode = HttpServiceManager.DelMyAnimation(Config.GetConfig().SessionKey, row.TemplateId.ToString());
+                        // Each selected item is deleted on the server with its own call. A non-empty
+                        // code is kept for the check below, and that row stays in the list.
+                        string strCode = HttpServiceManager.DelMyAnimation(Config.GetConfig().SessionKey, row.TemplateId.ToString());
+                        if (!string.IsNullOrEmpty(strCode))
+                        {
+                            strReturnCode = strCode;
+                            continue;
+                        }
 
                         // The row is looked up again in the view's own source by template id, type
                         // and user name, and removed from that table rather than from the
@@ -594,7 +599,7 @@ namespace UI
                         TemplateViewRow findRow = viewUploaded.DataSource.FindByTemplateIdTemplateTypeUserName(row.TemplateId, row.TemplateType, row.UserName);
                         viewUploaded.DataSource.RemoveTemplateViewRow(findRow);
                     }
-                    // An empty code from the final call shows the success dialog.
+                    // The success dialog shows only when every call returned an empty code.
                     if (string.IsNullOrEmpty(strReturnCode))
                     {
 
