@@ -214,7 +214,7 @@ namespace AnimationManager
                         // from bit 3 of the flag byte.
                         if (isHaveSound != 0)
                         {
-                            subFileStream = new FileStream(animation.Sound, FileMode.Open);
+                            subFileStream = new FileStream(animation.Sound, FileMode.Open, FileAccess.Read, FileShare.Read);
                             subFile[1] = AppendWrite(memoryStream, subFileStream);
                             byte[] buf = ConvertIntArrayToByteArray(subFile);
                             fileStream.Write(buf, 0, buf.Length);
@@ -321,7 +321,7 @@ namespace AnimationManager
                 // the plain zip size limits.
                 zipOutputStream.UseZip64 = UseZip64.Off;
 
-                FileStream fileStream = new FileStream(path, FileMode.Open);
+                FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
                 byte[] buffer = new byte[fileStream.Length];
                 fileStream.Read(buffer, 0, buffer.Length);
                 fileStream.Close();
@@ -560,7 +560,7 @@ namespace AnimationManager
                 FileStream fileStream = null;
                 try
                 {
-                    fileStream = new FileStream(info.FilePath, FileMode.Open);
+                    fileStream = new FileStream(info.FilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
                     // The entry must lie wholly inside the file. The check is written as Start >
                     // Length - subLength to avoid adding two ints.
                     if (subFile.Start < 0 || subFile.Start > fileStream.Length - subFile.Length)
@@ -600,7 +600,7 @@ namespace AnimationManager
             info.SubFiles = new Hashtable();
             try
             {
-                fileStream = new FileStream(path, FileMode.Open);
+                fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
                 // On an empty file ReadByte returns -1, which the cast turns into 255. That sets
                 // the top bit, so the file is taken as an animation.
                 int firstByte = (byte)fileStream.ReadByte();
@@ -759,10 +759,10 @@ namespace AnimationManager
             int faceCount = thumbnailInfo.FaceCount;
             for (int i = 0; i < faceCount; i++)
             {
-                FileStream fileStream = new FileStream(animation.Faces[i], FileMode.Open);
+                FileStream fileStream = new FileStream(animation.Faces[i], FileMode.Open, FileAccess.Read, FileShare.Read);
                 Bitmap orgBitmap = (Bitmap)Image.FromStream(fileStream);
-                fileStream.Close();
                 Bitmap faceBitmap = CreateFaceBitmap(thumbnailInfo.Faces[i], orgBitmap);
+                fileStream.Close();
                 Point thumbnailDrawPoint = GetDrawPoint(thumbnailInfo.Faces[i]);
                 blankImage.DrawImage(faceBitmap, thumbnailDrawPoint.X,
                     thumbnailDrawPoint.Y);
@@ -797,10 +797,10 @@ namespace AnimationManager
             int faceCount = thumbnailInfo.FaceCount;
             for (int i = 0; i < faceCount; i++)
             {
-                FileStream fileStream = new FileStream(animation.Faces[i], FileMode.Open);
+                FileStream fileStream = new FileStream(animation.Faces[i], FileMode.Open, FileAccess.Read, FileShare.Read);
                 Bitmap orgBitmap = (Bitmap)Image.FromStream(fileStream);
-                fileStream.Close();
                 Bitmap faceBitmap = CreateFaceBitmap(thumbnailInfo.Faces[i], orgBitmap);
+                fileStream.Close();
                 Point thumbnailDrawPoint = GetDrawPoint(thumbnailInfo.Faces[i]);
                 blankImage.DrawImage(faceBitmap, thumbnailDrawPoint.X,
                     thumbnailDrawPoint.Y);
