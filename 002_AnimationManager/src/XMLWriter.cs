@@ -106,6 +106,7 @@ namespace AnimationManager
             zos.PutNextEntry(new ZipEntry(Constants.ANIMATION_SUB_FILE_NAME_DESCRIPTION));
             zos.Write(xmldata, 0, xmldata.Length);
             zos.CloseEntry();
+            zos.Finish();
 
             zipStream.WriteTo(outputStream);
 
