@@ -85,7 +85,7 @@ namespace Util
             foreach (Control c in control.Controls)
             {
                 //如果子控件也包含子控件，递归处理
-                if (c.HasChildren ==true)
+                if (c.HasChildren ==true && c.GetType() != typeof(DataGridView))
                 {
                     // All controls are looked up directly under the Form element, whatever their
                     // nesting depth. Control names must therefore be unique within a form.
@@ -97,7 +97,7 @@ namespace Util
                 }
                 else 
                 {
-                    // This branch is reached only for controls without children.
+                    // This branch is reached for controls without children and for grids.
                     if (c.GetType() == typeof(DataGridView))
                     {
                         SetDataGridViewControl(formNode, c);
@@ -174,7 +174,7 @@ namespace Util
         private static void AddXmlElement(XmlDocument xmlDoc, XmlNode fromConfNode, XmlNode formNode, Control control)
         {
             //如果是窗体
-            if (control.GetType().BaseType == typeof(Form))
+            if (control is Form)
             {
                 //添加窗体结点
                 AddFormControlNode(xmlDoc, fromConfNode, ref formNode, control);
