@@ -22,11 +22,15 @@ namespace Util
         {
             // FileMode.Open requires the file to exist already; a missing path throws instead of
             // creating an empty file.
-            FileStream fs = new FileStream(fileName, FileMode.Open);
+            FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
 
-            // The bitmap is decoded from the open stream before the stream is closed on the next
-            // step.
-            Bitmap btm = new Bitmap(fs);
+            // The bitmap is decoded from the open stream and copied before the stream is closed on
+            // the next step.
+            Bitmap btm;
+            using (Bitmap tmp = new Bitmap(fs))
+            {
+                btm = new Bitmap(tmp);
+            }
 
             fs.Close();
 
