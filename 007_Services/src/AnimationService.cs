@@ -492,6 +492,7 @@ namespace Services
             {
 
                 this.gif = gif;
+                this.faceBitmaps = faceBitmaps;
                 // GifDeviceManager is used as a single shared decoder: read, copy frames and
                 // delays out, then ReleaseMemory. Calls must not interleave with another decode.
                 GifManager.GifDeviceManager.ReadByBarray(gif);
@@ -595,8 +596,8 @@ namespace Services
 
         Bitmap CreateThumbnailBitmap()
         {
-            // Always reads the animation GIF entry name, even for templates.
-            GetFirstGifFrame(Constants.ANIMATION_SUB_FILE_NAME_GIF);
+            // Reads the GIF entry name that matches the package type.
+            GetFirstGifFrame(dataFile.FileType == AnimationManager.AnimationInfo.DataType.Animation ? Constants.ANIMATION_SUB_FILE_NAME_GIF : Constants.TEMPLATE_SUB_FILE_NAME_GIF);
             this.thumbnailBitmap = new Bitmap(300, 200);
             Graphics g = Graphics.FromImage(thumbnailBitmap);
 
