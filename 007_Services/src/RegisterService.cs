@@ -23,6 +23,10 @@ namespace Services
             try
             {
                 string message = HttpServiceManager.Register(userID, password, nickName, mailAdress);
+                if (!string.IsNullOrEmpty(message))
+                {
+                    return message;
+                }
 
                 // Any existing session is ended first, so the new login replaces it instead of
                 // running alongside it.
@@ -33,7 +37,7 @@ namespace Services
                 }
 
                 LoginService loginService = new LoginService();
-                // Login runs even when Register returned an error message. The returned message is
+                // Login runs only when Register returned no error message. The returned message is
                 // the Register result, not the login result.
                 loginService.Login(userID, password);
                 loginService.GetUserInfo();
