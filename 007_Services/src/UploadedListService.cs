@@ -48,8 +48,8 @@ namespace Services
                 dr.Name = item.Name;
                 dr.Description = item.Description;
                 dr.DescriptionMaxLength = item.MaxLength;
-                // Both preview URLs are filled from PreviewImg2.
-                dr.PreviewImgUrl1 = item.PreviewImg2;
+                // Each preview URL is filled from its matching preview image.
+                dr.PreviewImgUrl1 = item.PreviewImg1;
                 dr.PreviewImgUrl2 = item.PreviewImg2;
                 dr.DownloadUrl = item.TemplateUrl;
                 dr.UploadTime = item.UploadTime;
