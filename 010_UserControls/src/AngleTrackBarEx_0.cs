@@ -272,19 +272,19 @@ namespace UserControls
 
         private void pbxTrack_Click(object sender, EventArgs e)
         {
-            Point p = pbxTrack.PointToClient(Control.MousePosition);
-            // A value of -1 means no clamping applied.
-            int pbxBtnLocation = -1;
+            Point p = PointToClient(Control.MousePosition);
+            // A value of int.MinValue means no clamping applied.
+            int pbxBtnLocation = int.MinValue;
 
-            if (p.X - pbxBtn.Width / 2 <= 0)
+            if (p.X <= pbxTrack.Location.X)
             {
-                pbxBtnLocation = 0;
+                pbxBtnLocation = pbxTrack.Location.X - pbxBtn.Width / 2;
             }
-            if (p.X - pbxBtn.Width / 2 >= pbxTrack.Location.X + pbxTrack.Width)
+            if (p.X >= pbxTrack.Location.X + pbxTrack.Width)
             {
-                pbxBtnLocation = pbxTrack.Location.X + pbxTrack.Width;
+                pbxBtnLocation = pbxTrack.Location.X + pbxTrack.Width - pbxBtn.Width / 2;
             }
-            if (pbxBtnLocation != -1)
+            if (pbxBtnLocation != int.MinValue)
             {
                 pbxBtn.Location = new Point(pbxBtnLocation, pbxBtn.Location.Y);
             }
