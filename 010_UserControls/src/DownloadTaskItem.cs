@@ -319,8 +319,8 @@ public class DownloadTaskItem : UserControl {
       WebRequest wq = WebRequest.Create(new Uri(arr[0]));
       wq.Method = "GET";
       wq.Timeout = Constants.TIMEOUT_CONNECTION;
-      WebResponse wr = wq.GetResponse();
-      Stream reader = wr.GetResponseStream();
+      using (WebResponse wr = wq.GetResponse())
+      using (Stream reader = wr.GetResponseStream()) {
       Byte[] buffer = new Byte[102400];
       int count;
       MemoryStream mstream = new MemoryStream();
@@ -371,7 +371,11 @@ public class DownloadTaskItem : UserControl {
 
       DBCommon dbCommon = new DBCommon();
       dbCommon.Open();
+      bool pending = false;
+      bool undone = false;
+      try {
       dbCommon.BeginTransaction();
+      pending = true;
       // The insert stays uncommitted until the server accepts the report (empty reply). Any other
       // reply rolls it back and deletes the encrypted file, so database and disk agree. Without a
       // session key, the insert is committed with no report.
@@ -383,9 +387,12 @@ public class DownloadTaskItem : UserControl {
                           HttpServiceManager.Result.OK);
           if (String.IsNullOrEmpty(ret)) {
               dbCommon.Commit();
+              pending = false;
             this.BeginInvoke(successStatus, new Object[] {MessageOutput.GetMessageById("M011")});
           } else {
               dbCommon.RollBack();
+              pending = false;
+              undone = true;
               File.Delete(destPath);
             // "220" gets its own message. Every other non-empty reply shows M030.
             if (ret == "220") {
@@ -396,11 +403,21 @@ public class DownloadTaskItem : UserControl {
           }
         } else {
             dbCommon.Commit();
+            pending = false;
         }
 
       }
-      dbCommon.Close();
-      this.State = TaskState.Done;
+      } catch {
+        if (pending) {
+          dbCommon.RollBack();
+        }
+        throw;
+      } finally {
+        dbCommon.Close();
+      }
+      if (!undone) {
+        this.State = TaskState.Done;
+      }
 
       Config.GetConfig().IsTemplateUpdated = true;
 
@@ -408,6 +425,7 @@ public class DownloadTaskItem : UserControl {
       // thread themselves. State is Done only on this path, so listeners can check it to tell
       // success from failure.
       OnDownloadCompleted(new EventArgs());
+      }
     }
     catch {
       this.BeginInvoke(downloadStatus, new Object[]{MessageOutput.GetMessageById("M030")});
@@ -437,6 +455,12 @@ public class DownloadTaskItem : UserControl {
       // Any non-empty error stops polling, so the bar stays at its last value.
       if (!String.IsNullOrEmpty(strError)) {
         this.progressbar_timer.Stop();
+        if (strError != "210") {
+          SetDownloadStatus errorStatus = new SetDownloadStatus(this.SetStatus);
+          this.BeginInvoke(errorStatus, new Object[] { MessageOutput.GetMessageById("M030") });
+          OnDownloadCompleted(new EventArgs());
+          return;
+        }
       }
 
       this.State = TaskState.Done;
