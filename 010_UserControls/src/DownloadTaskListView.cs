@@ -218,6 +218,7 @@ namespace UserControls
 			this.downloadTaskListPanel.Controls.Clear();
 			this.downloadTaskItemList.Clear();
 			this.undoTaskItemList.Clear();
+			Interlocked.Exchange(ref this.workingItemSum, 0);
 			this.itemNum = 0;
 			this.pictureBox1.Visible = true;
 			this.downloadTaskListPanel.Visible = false;
@@ -257,6 +258,7 @@ namespace UserControls
 			}
 
 			DownloadTaskItem item = (DownloadTaskItem)sender;
+			bool wasStarted = !this.undoTaskItemList.Contains(item);
 			// A task is keyed by id, type and user name. The scan stops at the first match, so
 			// with duplicate keys only one entry goes.
 			for (int i = this.downloadTaskItemList.Count - 1; i >= 0; i--)
@@ -266,7 +268,10 @@ namespace UserControls
 				{
 					this.downloadTaskItemList.RemoveAt(i);
 					// Frees a working slot that timerPlan_Tick can fill.
-					Interlocked.Decrement(ref this.workingItemSum);
+					if (wasStarted)
+					{
+						Interlocked.Decrement(ref this.workingItemSum);
+					}
 					break;
 				}
 			}
