@@ -325,6 +325,10 @@ namespace UserControls
         {
             // For example, 13 messages give 3 pages and 0 messages give 0 pages.
             pageCount = (int)Math.Ceiling(((double)messageInfo.Count) / this.pageSize);
+            if (pageListIndex > 0 && pageNumbers.Length * pageListIndex >= pageCount)
+            {
+                pageListIndex = Math.Max(0, (pageCount - 1) / pageNumbers.Length);
+            }
             
             // The next-ten link shows only when pages exist past the current group. With group 0
             // and 11 pages, 11 > 10, so it shows.
@@ -403,7 +407,7 @@ namespace UserControls
                 for (int i = 0; i < pageNumbers.Length; i++)
                 {
                     pageNumbers[i].PageIndex = pageNumbers.Length * this.pageListIndex + i;
-                    pageNumbers[i].Visible = true;
+                    pageNumbers[i].Visible = pageNumbers[i].PageIndex < pageCount;
 
 
                     if (pageNumbers[i].PageIndex == pageIndex)
