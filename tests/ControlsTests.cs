@@ -213,6 +213,10 @@ namespace Tests
             notice.MsgType = MyMessageBox.MessageBoxType.LackOfGold;
             notice.RefreshMyMessageBox();
             Assert.False(Child(notice, "btnCancel").Visible);
+            // The same box asking again offers Cancel again.
+            notice.MsgType = MyMessageBox.MessageBoxType.IfDelAnimation;
+            notice.RefreshMyMessageBox();
+            Assert.True(Child(notice, "btnCancel").Visible);
         }
 
         [Fact]

@@ -355,11 +355,12 @@ namespace UserControls
                 #region << 选择 >>
                 // A two-button case: both labels get login-style images, and their hover pairs
                 // must use the same image family so leaving the label restores the look set here.
-                // This case does not touch btnCancel.Visible, so Cancel shows only if it is
-                // already visible.
+                // This case makes Cancel visible, since an earlier single-button type may have
+                // hidden it.
                 case MessageBoxType.LoginFirstTips: //未登录
                     pbxSign.Image = Properties.Resources.msgbox_warning;
                     pbxContent.Image = Properties.Resources.msg_content_loginfirst;
+                    btnCancel.Visible = true;
                     btnOK.Image = Properties.Resources.btn_loginfirst_ok;
                     btnOK.MouseEnter += btnOKLogin_MouseEnter;
                     btnOK.MouseLeave += btnOKLogin_MouseLeave;
@@ -370,10 +371,11 @@ namespace UserControls
 
                 // Another two-button case. The OK label uses the delete-confirm images, and Cancel
                 // uses the big cancel images with the matching btnCancel_MouseEnter and
-                // btnCancel_MouseLeave pair. Cancel's visibility is left as it is.
+                // btnCancel_MouseLeave pair. Cancel is made visible.
                 case MessageBoxType.DeleteConfirmTips: //删除确认
                     pbxSign.Image = Properties.Resources.msgbox_warning;
                     pbxContent.Image = Properties.Resources.msg_content_delete_confirm;
+                    btnCancel.Visible = true;
                     btnOK.Image = Properties.Resources.btn_delete_confirm_ok;
                     btnOK.MouseEnter += btnOKDeleteConfirm_MouseEnter;
                     btnOK.MouseLeave += btnOKDeleteConfirm_MouseLeave;
@@ -408,6 +410,7 @@ namespace UserControls
                 case MessageBoxType.OffLineTips: //系统无法链接，是否进入离线模式
                     pbxSign.Image = Properties.Resources.msgbox_info;
                     pbxContent.Image = Properties.Resources.msg_content_down;
+                    btnCancel.Visible = true;
                     btnOK.Image = Properties.Resources.btn_loginfirst_ok;
                     btnOK.MouseEnter += btnOKLogin_MouseEnter;
                     btnOK.MouseLeave += btnOKLogin_MouseLeave;
