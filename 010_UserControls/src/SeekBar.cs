@@ -122,6 +122,7 @@ namespace UserControls
 				{
 					mValue = mMinNum;
 				}
+                oldValue = ~mValue;
                 SetLayer(mValue);
 			}
 		}	
@@ -150,6 +151,7 @@ namespace UserControls
 				{
 					mValue = mMaxNum;
 				}
+                oldValue = ~mValue;
                 SetLayer(mValue);
             }
 		}
@@ -379,6 +381,7 @@ namespace UserControls
             // The track starts at X 7, so removing 14 leaves a 7 px margin on each side. A thumb X
             // of 0 puts its 14 px center on the track's start.
             mBackRect.Width = this.Size.Width - 14;
+            oldValue = ~mValue;
             SetLayer(mValue);
         }
     }
