@@ -243,6 +243,7 @@ namespace UserControls
             if (pageIndex > 0)
             {
                 pageIndex = 0;
+                pageListIndex = 0;
                 if (pageChangedEventHandler != null)
                 {
                     pageChangedEventHandler(new PageChangedEventArgs(pageIndex));
@@ -256,6 +257,7 @@ namespace UserControls
             if (pageIndex < pageCount - 1)
             {
                 pageIndex = pageCount - 1;
+                pageListIndex = pageIndex / pageNumbers.Length;
                 if (pageChangedEventHandler != null)
                 {
                     pageChangedEventHandler(new PageChangedEventArgs(pageIndex));
@@ -396,7 +398,7 @@ namespace UserControls
                 for (int i = 0; i < pageNumbers.Length; i++)
                 {
                     pageNumbers[i].PageIndex = pageNumbers.Length * pageListIndex + i;
-                    pageNumbers[i].Visible = true;
+                    pageNumbers[i].Visible = pageNumbers[i].PageIndex < pageCount;
                     if (pageNumbers[i].PageIndex == pageIndex)
                     {
                         pageNumbers[i].Image = Properties.Resources.pic_page_num_bg;
@@ -543,7 +545,7 @@ namespace UserControls
                 fi.IsChecked = checkd;
                 if (fi.IsChecked)
                 {
-                    if (SelectUserIdList.IndexOf(fi.UserId) < 0)
+                    if (!string.IsNullOrEmpty(fi.UserId) && SelectUserIdList.IndexOf(fi.UserId) < 0)
                     {
                         SelectUserIdList.Add(fi.UserId);
                     }
