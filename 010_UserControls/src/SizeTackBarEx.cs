@@ -155,7 +155,7 @@ namespace UserControls
                     // Positive when the knob centre is above the control's centre. The half
                     // heights use integer division: 14/2 = 7.
                     double posRate = (Height / 2d) - (pbxBtn.Location.Y + pbxBtn.Height / 2);
-                    if (posRate > 0)
+                    if (posRate >= 0)
                     {
                         // With a 146 px track, 73 px above centre gives 1 + 73/73 = 2.
                         rate = 1 + (posRate / (pbxTrack.Height / 2));
