@@ -887,7 +887,7 @@ namespace UserControls
 					// Only the current page shows its one-based number; the other markers get a
 					// blank image.
 					pageNumbers[i].PageIndex = pageNumbers.Length * pageListIndex + i;
-					pageNumbers[i].Visible = true;
+					pageNumbers[i].Visible = pageNumbers[i].PageIndex < pageCount;
 					if (pageNumbers[i].PageIndex == pageIndex)
 					{
 						pageNumbers[i].Image = Properties.Resources.pic_page_num_bg;

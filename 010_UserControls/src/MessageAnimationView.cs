@@ -263,6 +263,10 @@ namespace UserControls
             // For example, 13 messages give Ceiling(13 / 6) = 3 pages, and an empty table gives 0
             // pages.
             pageCount = (int)Math.Ceiling((double)messageInfo.Count / pageSize);
+            if (pageListIndex > 0 && pageNumbers.Length * pageListIndex >= pageCount)
+            {
+                pageListIndex = Math.Max(0, (pageCount - 1) / pageNumbers.Length);
+            }
 
             #region 页码显示
             // "Next ten" appears only if pages exist past the current block. For example, 25 pages
@@ -338,7 +342,7 @@ namespace UserControls
                 for (int i = 0; i < pageNumbers.Length; i++)
                 {
                     pageNumbers[i].PageIndex = pageNumbers.Length * pageListIndex + i;
-                    pageNumbers[i].Visible = true;
+                    pageNumbers[i].Visible = pageNumbers[i].PageIndex < pageCount;
                     // Only the current page's label shows its number, displayed 1-based. The
                     // others get the blank image and no text.
                     if (pageNumbers[i].PageIndex == this.pageIndex)
