@@ -126,7 +126,7 @@ namespace Tests
             var sns = AppHarness.Get<SNSMainForm>(main, "snsMainForm");
             Assert.True(AppHarness.Get<Panel>(main, "pnlSNSMain").Visible);
 
-            // Job 28: the newest items of the news list page, each linking to its own page.
+            // The newest items of the news list page, each linking to its own page.
             Label first = AppHarness.Get<Label>(sns, "lblMsg01");
             Assert.True(AppHarness.Pump(() => first.Text.StartsWith("Newest news")), first.Text);
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), AppHarness.Get<Label>(sns, "lblMsgDate01").Text);
@@ -134,16 +134,16 @@ namespace Tests
             var items = AppHarness.Get<List<WebMessageInfo>>(sns, "msgList");
             Assert.Contains(first.Text, Fetch(Constants.ROOT + items[0].url));
 
-            // Job 31: a promotion picture opens the download page.
+            // A promotion picture opens the download page.
             AppHarness.Click(sns, "picLinkDHGF_Click");
             Assert.Equal(Constants.DOWNLOAD_URL, Opened(1)[0]);
-            // Job 29: the user's own space.
+            // The user's own space.
             AppHarness.Click(sns, "btn_enter_space_Click");
             string space = Opened(2)[1];
             Assert.Contains("space.php?user=" + me, space);
             Assert.Contains("Nick" + me, Fetch(space));
 
-            // Job 30: the profile editor opens with the server's values and saves the changes.
+            // The profile editor opens with the server's values and saves the changes.
             string before = null;
             var boxes = Modal(() => AppHarness.Click(sns, "btn_info_modify_Click"), f =>
             {
@@ -189,7 +189,7 @@ namespace Tests
             Assert.Equal("", upload.UploadAnimation("wave.zip", Samples.Animation(Path.Combine(dir, "made"), "wave", 3)));
             int id = int.Parse(upload.uploadID);
 
-            // Job 32: from the community page to the list of my uploads, greeting tab first.
+            // From the community page to the list of my uploads, greeting tab first.
             AppHarness.Click(main, "btnSNSMain_Click");
             AppHarness.Click(AppHarness.Get<SNSMainForm>(main, "snsMainForm"), "pbxUpload_Click");
             Assert.True(AppHarness.Get<Panel>(main, "pnlUploadedList").Visible);
@@ -199,7 +199,7 @@ namespace Tests
             TemplateItem item = view.templateItems.Single(i => i.Visible);
             Assert.Equal(id, item.TemplateId);
 
-            // Job 33: the item's play button opens the preview; its play button downloads and plays it.
+            // The item's play button opens the preview; its play button downloads and plays it.
             AppHarness.Click(item, "btnExecute_Click");
             Assert.True(AppHarness.Get<Panel>(list, "pnlPreview").Visible);
             var preview = AppHarness.Get<UploadedPreviewForm>(list, "uploadedPreviewForm");
@@ -208,7 +208,7 @@ namespace Tests
             Assert.True(AppHarness.Pump(() => AppHarness.Get<Timer>(preview, "timerPreview").Enabled), "not playing");
             Assert.Equal(3, AppHarness.Get<Services.AnimationService>(preview, "animationService").AnimationBitmaps.Length);
 
-            // Job 35: sent to the ticked friend, who gets an animation message.
+            // Sent to the ticked friend, who gets an animation message.
             var boxes = Modal(() => AppHarness.Click(preview, "lblSend_Click"), f =>
             {
                 AppHarness.Get<SelectFriendView>(f, "selectFriendView").friendItems.Single(i => i.UserId == friend).IsChecked = true;
@@ -221,7 +221,7 @@ namespace Tests
                 Assert.Equal(new[] { "23", me, "wave" }, new[] { message.Category, message.From, message.Content });
             }
 
-            // Job 34: back on the list, the ticked upload is deleted on the server after the confirmation.
+            // Back on the list, the ticked upload is deleted on the server after the confirmation.
             AppHarness.Click(list, "lblGreet_Click");
             Assert.False(AppHarness.Get<Panel>(list, "pnlPreview").Visible);
             item.IsChecked = true;
@@ -260,7 +260,7 @@ namespace Tests
             }
             string me = SignedIn(TestServer.CreateUser("secret1", friend));
 
-            // Job 36: from the community page to the friend list.
+            // From the community page to the friend list.
             AppHarness.Click(main, "btnSNSMain_Click");
             AppHarness.Click(AppHarness.Get<SNSMainForm>(main, "snsMainForm"), "pbxFriends_Click");
             Assert.True(AppHarness.Get<Panel>(main, "pnlFriendList").Visible);
@@ -269,14 +269,14 @@ namespace Tests
             Func<string[]> shown = () => view.friendItems.Where(i => i.Visible).Select(i => i.UserId).ToArray();
             Assert.Equal(new[] { friend }, shown());
 
-            // Job 37: users by nickname, without me and my friends.
+            // Users by nickname, without me and my friends.
             AppHarness.Get<TextBox>(friends, "txtSearchCondition").Text = "zed" + stranger;
             AppHarness.Click(friends, "btnSearchResult_Click");
             Assert.Equal(new[] { stranger }, shown());
             Assert.EndsWith("(1)", AppHarness.Get<Control>(friends, "lblSearchResult").Text);
             FriendItem found = view.friendItems.First(i => i.Visible);
 
-            // Job 40: the user's profile from the nickname link.
+            // The user's profile from the nickname link.
             string[] profile = null;
             var boxes = Modal(() => AppHarness.Click(found, "lnkNickName_LinkClicked", null, new LinkLabelLinkClickedEventArgs(null)), f =>
             {
@@ -288,7 +288,7 @@ namespace Tests
             Assert.StartsWith("1980", profile[1]);
             Assert.Equal(stranger + "@localhost", profile[2]);
 
-            // Job 38: a friend request to the user found; asking twice is refused.
+            // A friend request to the user found; asking twice is refused.
             Assert.Equal(new[] { Box.M0018.ToString() }, Modal(() => AppHarness.Click(found, "btnAdd_Click")));
             Assert.Equal(new[] { Box.M0025.ToString() }, Modal(() => AppHarness.Click(found, "btnAdd_Click")));
             lock (TestServer.Store.Sync)
@@ -296,7 +296,7 @@ namespace Tests
                 Assert.Single(TestServer.Store.Data.Requests, r => r.From == me && r.To == stranger);
             }
 
-            // Job 39: back on the friend tab, the friend is removed after the confirmation.
+            // Back on the friend tab, the friend is removed after the confirmation.
             AppHarness.Click(friends, "lblFriendList_Click");
             Assert.Equal(new[] { Box.M0012.ToString() }, Modal(() => AppHarness.Click(view.friendItems.First(i => i.Visible), "btnDelete_Click")));
             Assert.Empty(shown());
@@ -341,7 +341,7 @@ namespace Tests
             }
             SignedIn(me);
 
-            // Job 41: the new messages, one on each tab, from the community page.
+            // The new messages, one on each tab, from the community page.
             AppHarness.Click(main, "btnSNSMain_Click");
             var sns = AppHarness.Get<SNSMainForm>(main, "snsMainForm");
             AppHarness.Click(sns, "pbxMessage_Click");
@@ -354,7 +354,7 @@ namespace Tests
             var service = new Services.MessageListService();
             Assert.Equal(3, service.GetSNSMessageFromDB(me).Count);
 
-            // Job 43: the sent animation is downloaded into my animations; a second click opens it.
+            // The sent animation is downloaded into my animations; a second click opens it.
             var animation = Shown<MessageItemAnimation>(AppHarness.Get<MessageView>(messages, "viewAnimation"));
             AppHarness.Click(animation, "btnExecute_Click");
             Assert.True(AppHarness.Pump(() => service.GetSNSMessageFromDB(me).Cast<Data.AMS.SNSMessageRow>().Single(m => m.Category == "23").TemplateId > 0), "not stored");
@@ -365,7 +365,7 @@ namespace Tests
             Assert.True(AppHarness.Get<Panel>(animations, "pnlPreview").Visible);
             Assert.Equal("gift", AppHarness.Get<Label>(AppHarness.Get<AnimationPreviewForm>(animations, "animationPreviewForm"), "lblName").Text);
 
-            // Job 42: the friend request is answered on the web message page.
+            // The friend request is answered on the web message page.
             AppHarness.Click(sns, "pbxMessage_Click");
             AppHarness.Click(messages, "lblFriends_Click");
             AppHarness.Click(Shown<MessageItemFriend>(AppHarness.Get<MessageView>(messages, "viewRequest")), "btnExecute_Click");
@@ -378,7 +378,7 @@ namespace Tests
                 Assert.Contains(stranger, TestServer.Store.FindUser(me).Friends);
             }
 
-            // Job 44: the recommended template opens in the store's preview.
+            // The recommended template opens in the store's preview.
             AppHarness.Click(messages, "lblSystem_Click");
             var system = AppHarness.Get<MessageView>(messages, "viewSystem");
             AppHarness.Click(Shown<MessageItemSystem>(system), "btnExecute_Click");
@@ -387,7 +387,7 @@ namespace Tests
             Assert.True(shop.pnlPreview.Visible);
             Assert.Equal("Recommended", AppHarness.Get<Label>(AppHarness.Get<DownloadTemplatePreviewForm>(shop, "downloadTemplatePreviewForm"), "lblName").Text);
 
-            // Job 45: the ticked message is deleted from the store after the confirmation.
+            // The ticked message is deleted from the store after the confirmation.
             AppHarness.Click(sns, "pbxMessage_Click");
             AppHarness.Click(messages, "lblSystem_Click");
             Shown<MessageItemSystem>(system).IsChecked = true;

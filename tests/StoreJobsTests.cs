@@ -213,7 +213,7 @@ namespace Tests
             }
         }
 
-        /// <summary>Job 21: downloading and buying templates.</summary>
+        /// <summary>Downloading and buying templates.</summary>
         [Fact]
         public void FreeTemplateIsDownloadedAndAPricedOneIsRefusedWithoutCoinsAndChargedWithThem()
         {
@@ -271,7 +271,7 @@ namespace Tests
             Assert.True(Find<Panel>(main, "pnlWel").Visible);
         }
 
-        /// <summary>Job 22: watching and cancelling transfers.</summary>
+        /// <summary>Watching and cancelling transfers.</summary>
         [Fact]
         public void TaskListShowsADownloadAndCancelsOrClearsTasks()
         {
@@ -348,7 +348,7 @@ namespace Tests
             Assert.Equal(1, new AnimationListViewService().GetViewData(Config.GetConfig().UserName)[0].Count);
         }
 
-        /// <summary>Job 26: export through SelectPathDialog.</summary>
+        /// <summary>Export through SelectPathDialog.</summary>
         [Fact]
         public void MyAnimationsAreExportedAsGifAndMp4IntoTheChosenFolder()
         {
@@ -377,7 +377,7 @@ namespace Tests
             Assert.True(Exported(Path.Combine(folder, "cake.gif"), "GIF89a"));
         }
 
-        /// <summary>Job 27: upload to my online space.</summary>
+        /// <summary>Upload to my online space.</summary>
         [Fact]
         public void AnimationIsUploadedToMyOnlineSpaceOnceAndOnlyWhenSignedIn()
         {
