@@ -162,7 +162,7 @@ namespace Tests
             }
         }
 
-        /// <summary>The program's sources: the repository root holds AMS.csproj, above the test assembly's folder.</summary>
+        /// <summary>The program's sources, in the src/ folders under the repository root, which holds AMS.csproj above the test assembly's folder.</summary>
         static IEnumerable<string> SourceFiles()
         {
             DirectoryInfo root = new DirectoryInfo(Path.GetDirectoryName(typeof(UiResourcesTests).Assembly.Location));
@@ -170,7 +170,7 @@ namespace Tests
             {
                 root = root.Parent;
             }
-            return root.GetDirectories("0*").SelectMany(d => d.GetFiles("*.cs", SearchOption.AllDirectories))
+            return root.GetDirectories().Where(d => d.GetDirectories("src").Length > 0).SelectMany(d => d.GetFiles("*.cs", SearchOption.AllDirectories))
                 .Where(f => !f.FullName.Contains(Path.DirectorySeparatorChar + "obj" + Path.DirectorySeparatorChar))
                 .Select(f => File.ReadAllText(f.FullName));
         }
