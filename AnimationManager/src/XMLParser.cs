@@ -313,13 +313,13 @@ namespace AnimationManager
 				if(facecount == null)
 					continue;
 
-				AnimationInfo.FrameInfo fi = new AnimationInfo.FrameInfo();
-				fi.FrameIndex	= int.Parse(frameindex.InnerText);
-				fi.FaceCount	= int.Parse(facecount.InnerText);
+				AnimationInfo.FrameInfo frameInfo = new AnimationInfo.FrameInfo();
+				frameInfo.FrameIndex	= int.Parse(frameindex.InnerText);
+				frameInfo.FaceCount	= int.Parse(facecount.InnerText);
 
-				ArrayList arr2 = new ArrayList();
+				ArrayList faces = new ArrayList();
 
-				for(int i=0; i<fi.FaceCount; i++)
+				for(int i=0; i<frameInfo.FaceCount; i++)
 				{
 					// Unlike the thumbnail configs, a frame's face carries its index as a child
 					// element, so the filter tests the element "index" and not the attribute
@@ -347,24 +347,24 @@ namespace AnimationManager
 					if(rightBottomX==null)	continue;
 					if(rightBottomY==null)	continue;
 
-					AnimationInfo.FaceInfo fi2 = new AnimationInfo.FaceInfo();
-					fi2.Index				= int.Parse(index.InnerText);
-					fi2.LeftTopX			= int.Parse(leftTopX.InnerText);
-					fi2.LeftTopY			= int.Parse(leftTopY.InnerText);
-					fi2.LeftBottomX			= int.Parse(leftBottomX.InnerText);
-					fi2.LeftBottomY			= int.Parse(leftBottomY.InnerText);
-					fi2.RightTopX			= int.Parse(rightTopX.InnerText);
-					fi2.RightTopY			= int.Parse(rightTopY.InnerText);
-					fi2.RightBottomX		= int.Parse(rightBottomX.InnerText);
-					fi2.RightBottomY		= int.Parse(rightBottomY.InnerText);
+					AnimationInfo.FaceInfo faceInfo = new AnimationInfo.FaceInfo();
+					faceInfo.Index				= int.Parse(index.InnerText);
+					faceInfo.LeftTopX			= int.Parse(leftTopX.InnerText);
+					faceInfo.LeftTopY			= int.Parse(leftTopY.InnerText);
+					faceInfo.LeftBottomX			= int.Parse(leftBottomX.InnerText);
+					faceInfo.LeftBottomY			= int.Parse(leftBottomY.InnerText);
+					faceInfo.RightTopX			= int.Parse(rightTopX.InnerText);
+					faceInfo.RightTopY			= int.Parse(rightTopY.InnerText);
+					faceInfo.RightBottomX		= int.Parse(rightBottomX.InnerText);
+					faceInfo.RightBottomY		= int.Parse(rightBottomY.InnerText);
 
-					arr2.Add(fi2);
+					faces.Add(faceInfo);
 
 				}
 
-				fi.Faces = (AnimationInfo.FaceInfo[])arr2.ToArray(typeof(AnimationInfo.FaceInfo));
+				frameInfo.Faces = (AnimationInfo.FaceInfo[])faces.ToArray(typeof(AnimationInfo.FaceInfo));
 
-				arr.Add(fi);
+				arr.Add(frameInfo);
 			}
 	
 			tci.Frames = (AnimationInfo.FrameInfo[])arr.ToArray(typeof(AnimationInfo.FrameInfo));

@@ -44,15 +44,15 @@ namespace Services
         int[] delay;
         int time;
 
-        PictureBox pic1;
+        PictureBox pictureBox;
 
         public Bitmap templateBitmap; 
 
         #region Public Method
 
-        public void setPictureBox(PictureBox pic1)
+        public void setPictureBox(PictureBox pictureBox)
         {
-            this.pic1 = pic1;
+            this.pictureBox = pictureBox;
         }
 
         #endregion

@@ -294,8 +294,7 @@ namespace UI
                     CheckedCancel();
                     return;
                 }
-                TemplateViewDataTable dataSource = new TemplateViewDataTable();
-                dataSource = viewTemplate.SelectedTemplateItems;
+                TemplateViewDataTable dataSource = viewTemplate.SelectedTemplateItems;
 
                 bool IsDownloadTemplateExists = false;
                 #region
@@ -329,12 +328,11 @@ namespace UI
                 }
                 #endregion
 
-                int i1 = 0;
                 // The handled results are -1, -3 and 0. Each one clears the selection and stops.
                 // Any other value lets queuing continue.
-                i1 = downloadTemplateListService.CheckGoldEnough(dataSource);
+                int goldCheck = downloadTemplateListService.CheckGoldEnough(dataSource);
 
-                if (i1 == -1)
+                if (goldCheck == -1)
                 {
                     CheckedCancel();
                     MessageBoxEx msgbox = new MessageBoxEx();
@@ -343,7 +341,7 @@ namespace UI
                     msgbox.ShowDialog();
                     return;
                 }
-                else if (i1 == -3)
+                else if (goldCheck == -3)
                 {
                     CheckedCancel();
                     // For -3 the main form is logged off before the not-logged-in message is
@@ -355,7 +353,7 @@ namespace UI
                     msgbox.ShowDialog();
                     return;
                 }
-                else if (i1 == 0)
+                else if (goldCheck == 0)
                 {
                     CheckedCancel();
                     MessageBoxEx msgbox = new MessageBoxEx();
@@ -666,8 +664,7 @@ namespace UI
                     }
 
                 }
-                TemplateViewDataTable dataSource = new TemplateViewDataTable();
-                dataSource = viewTemplate.SelectedTemplateItems;
+                TemplateViewDataTable dataSource = viewTemplate.SelectedTemplateItems;
 
                 // An empty selection only shows the bubble. The steps below still run, and
                 // CheckGoldEnough is called with the empty table.
@@ -708,17 +705,16 @@ namespace UI
                 }
                 #endregion
 
-                int i1 = 0;
-                i1 = downloadTemplateListService.CheckGoldEnough(dataSource);
+                int goldCheck = downloadTemplateListService.CheckGoldEnough(dataSource);
 
-                if (i1 == -1)
+                if (goldCheck == -1)
                 {
                     // Unlike btnDownload_Click, this path shows no message for -1. It only clears
                     // the selection.
                     CheckedCancel();
                     return;
                 }
-                else if (i1 == -3)
+                else if (goldCheck == -3)
                 {
                     CheckedCancel();
                     MainForm.CommonMainForm.LogOff();
@@ -729,7 +725,7 @@ namespace UI
                     return;
 
                 }
-                else if (i1 == 0)
+                else if (goldCheck == 0)
                 {
                     CheckedCancel();
                     MessageBoxEx msgbox = new MessageBoxEx();

@@ -54,7 +54,7 @@ namespace UI
         #endregion
 
         #region 初始化表单
-        public void FormLoad(bool isBlank)
+        public void FormLoad(bool skipAutoLogin)
         {
             //DataSource
             SetUserName();
@@ -71,7 +71,7 @@ namespace UI
             }
             this.txtboxPassword.Text = Properties.Settings.Default.PassWord;
             labLoginErrorInfo.Text = "";
-            if (!isBlank)
+            if (!skipAutoLogin)
             {
                 if (Properties.Settings.Default.IsChkAutoLogin)
                 {

@@ -300,9 +300,9 @@ namespace UI
         /// <returns></returns>
         private String CheckNickNameData(String nickName)
         {
-            Boolean regResule = nicknameRegex.IsMatch(nickName);
+            Boolean regResult = nicknameRegex.IsMatch(nickName);
             int nickLength = this.getTextLength(nickName);
-            if (regResule)
+            if (regResult)
             {
                 // The limit is on width from getTextLength, so 16 ASCII characters or 8 ideographs
                 // fit. Nine ideographs give 18 and return "long", even though MaxLength 16 lets
@@ -610,8 +610,8 @@ namespace UI
                 return;
             }
 
-            String text1 = this.txtboxPassword1.Text;
-            if (!String.IsNullOrEmpty(text1) && text1 == this.txtboxPassword2.Text)
+            String password1 = this.txtboxPassword1.Text;
+            if (!String.IsNullOrEmpty(password1) && password1 == this.txtboxPassword2.Text)
             {
                 this.pbxPassword2.BackgroundImage = Properties.Resources.pic_ok;
                 // This is the only place passwordFlag becomes true. Both password boxes share the

@@ -275,16 +275,16 @@ namespace UI
                 // Control pixels are converted to the 300 by 200 thumbnail space that faceRange
                 // uses. With the 314-pixel-wide picboxMake, a click at x = 157 becomes 157 / (314
                 // / 300.0) = 150.
-                double ww = picboxMake.Width / 300.00;
-                double hh = picboxMake.Height / 200.00;
-                int oldY = (int)(e.Y / hh);
-                int oldX = (int)(e.X / ww);
+                double scaleX = picboxMake.Width / 300.00;
+                double scaleY = picboxMake.Height / 200.00;
+                int thumbY = (int)(e.Y / scaleY);
+                int thumbX = (int)(e.X / scaleX);
                 //判断选择人脸的索引
                 for (int j = 0; j < faceRange.Length; j++)
                 {
                     // The loop does not break, so if ranges overlap, the highest matching index
                     // becomes the selection.
-                    if (oldX >= faceRange[j].LeftBottomX && oldX <= faceRange[j].RightBottomX && oldY >= faceRange[j].LeftTopY && oldY <= faceRange[j].LeftBottomY)
+                    if (thumbX >= faceRange[j].LeftBottomX && thumbX <= faceRange[j].RightBottomX && thumbY >= faceRange[j].LeftTopY && thumbY <= faceRange[j].LeftBottomY)
                     {
                         //对点击区域进行划线
                         chooseFaceIndex = j;
@@ -499,11 +499,11 @@ namespace UI
                 flowlpFaceImageList.ScrollControlIntoView(myPb);
             }
 
-            string dectFacePath2 = Util.Config.GetConfig().ApplicationPath + "Data\\com\\DectFace\\editface1.png";
-            if (System.IO.File.Exists(dectFacePath2))
+            string editFacePath = Util.Config.GetConfig().ApplicationPath + "Data\\com\\DectFace\\editface1.png";
+            if (System.IO.File.Exists(editFacePath))
             {
                 FacePictureBox picBox = new FacePictureBox();
-                picBox.PictureBoxFace.ImageLocation = dectFacePath2;
+                picBox.PictureBoxFace.ImageLocation = editFacePath;
                 picBox.FacePictureBoxClick += new EventHandler(FaceImageClick);
                 picBox.DeletePictureBoxClick += new EventHandler(picBox_DeletePictureBoxClick);
                 picBox.picDelete.Visible = false;
@@ -1268,16 +1268,16 @@ namespace UI
             // original image. Rebuilding from the scaled or rotated FaceBitmap would lose quality
             // with every step.
             Bitmap newFace = new Bitmap(operateFaceArray[index].BaseBitmap, operateFaceArray[index].FaceWidth, operateFaceArray[index].FaceHeight);
-            Bitmap newFace2 = AnimationManager.AnimationFileManager.Rotate(newFace, operateFaceArray[index].Angle);
+            Bitmap rotatedFace = AnimationManager.AnimationFileManager.Rotate(newFace, operateFaceArray[index].Angle);
             // The face is placed at the drag offset, plus the margin that centres the scaled face
             // in the slot, plus half of any size change from rotation. For example, a 100x120 slot
             // holds an 80x96 face. If rotation returns a 110x120 bitmap, x = FaceLeftTopX + 10 +
             // (80 - 110) / 2 = FaceLeftTopX - 5.
-            float x = operateFaceArray[index].FaceLeftTopX+(operateFaceArray[index].Width- operateFaceArray[index].FaceWidth)/2f+(newFace.Width - newFace2.Width) / 2f;
-            float y = operateFaceArray[index].FaceLeftTopY + (operateFaceArray[index].Height - operateFaceArray[index].FaceHeight) / 2f +(newFace.Height-newFace2.Height)/2f;
+            float x = operateFaceArray[index].FaceLeftTopX+(operateFaceArray[index].Width- operateFaceArray[index].FaceWidth)/2f+(newFace.Width - rotatedFace.Width) / 2f;
+            float y = operateFaceArray[index].FaceLeftTopY + (operateFaceArray[index].Height - operateFaceArray[index].FaceHeight) / 2f +(newFace.Height-rotatedFace.Height)/2f;
             // The colour attributes come from faceInfo[index], so changes to lum and sat only show
             // up once this method runs again.
-            g.DrawImage(newFace2, new Rectangle((int)x, (int)y, newFace2.Width, newFace2.Height), 0, 0, newFace2.Width, newFace2.Height, GraphicsUnit.Pixel, AnimationManager.AnimationFileManager.MakeFaceAttr(faceInfo[index]));
+            g.DrawImage(rotatedFace, new Rectangle((int)x, (int)y, rotatedFace.Width, rotatedFace.Height), 0, 0, rotatedFace.Width, rotatedFace.Height, GraphicsUnit.Pixel, AnimationManager.AnimationFileManager.MakeFaceAttr(faceInfo[index]));
             g.Save();
             return myBitmap;
         }
@@ -1511,7 +1511,7 @@ namespace UI
 
                 // Each tick shows frame index and then waits that frame's delay before the next
                 // one.
-                timerPreview.Interval = (int)animationService.Delay[index];
+                timerPreview.Interval = animationService.Delay[index];
                 index++;
             }
         }
@@ -1564,7 +1564,7 @@ namespace UI
                 // The timer's next interval is this frame's delay, so frame i stays on screen for
                 // Delay[i]. Timer.Interval throws for values below 1, so every delay must be at
                 // least 1 after the cast.
-                timerVoice.Interval = (int)animationService.Delay[index];
+                timerVoice.Interval = animationService.Delay[index];
                 index++;
                 progressBar.Value += 1;
             }
@@ -1606,7 +1606,7 @@ namespace UI
             else
             {
                 picboxMake.Image = animationService.AnimationBitmaps[index];
-                timerAnime.Interval = (int)animationService.Delay[index];
+                timerAnime.Interval = animationService.Delay[index];
                 index++;
             }
         }

@@ -170,35 +170,35 @@ namespace UI
         private TemplateViewDataTable CreateAnimationViewDataTable(UploadAnimationFileRow[] animationRows)
         {
             TemplateViewDataTable dtTemp = new TemplateViewDataTable();
-            TemplateViewRow trTemaplte;
+            TemplateViewRow templateRow;
             foreach (UploadAnimationFileRow animationFile in animationRows)
             {
-                trTemaplte = dtTemp.NewTemplateViewRow();
+                templateRow = dtTemp.NewTemplateViewRow();
                 // UserName is blank for every row, and it is part of the id, type and user name
                 // lookup used by preview and delete.
-                trTemaplte.UserName = "";
-                trTemaplte.TemplateType = animationFile.Type;
-                trTemaplte.TemplateId = animationFile.UploadAnimationId;
-                trTemaplte.TemplateName = animationFile.Name;
+                templateRow.UserName = "";
+                templateRow.TemplateType = animationFile.Type;
+                templateRow.TemplateId = animationFile.UploadAnimationId;
+                templateRow.TemplateName = animationFile.Name;
                 // PreviewImgUrl2 is preferred. PreviewImgUrl1 is used when it is null or empty.
                 if (!string.IsNullOrEmpty(animationFile.PreviewImgUrl2))
                 {
-                    trTemaplte.TemplatePicture = animationFile.PreviewImgUrl2;
+                    templateRow.TemplatePicture = animationFile.PreviewImgUrl2;
                 }
                 else
                 {
-                    trTemaplte.TemplatePicture = animationFile.PreviewImgUrl1;
+                    templateRow.TemplatePicture = animationFile.PreviewImgUrl1;
                 }
 
-                trTemaplte.TemplateUrl = animationFile.DownloadUrl;
-                trTemaplte.TemplateSize = animationFile.Size.ToString();
-                trTemaplte.Description = animationFile.Description;
-                trTemaplte.UploadTime = animationFile.UploadTime;
+                templateRow.TemplateUrl = animationFile.DownloadUrl;
+                templateRow.TemplateSize = animationFile.Size.ToString();
+                templateRow.Description = animationFile.Description;
+                templateRow.UploadTime = animationFile.UploadTime;
                 // Rows start unselected and not downloaded, with a coin value of 0.
-                trTemaplte.IsSelected = false;
-                trTemaplte.GoldCoin = 0;
-                trTemaplte.IsDownloaded = false;
-                dtTemp.AddTemplateViewRow(trTemaplte);
+                templateRow.IsSelected = false;
+                templateRow.GoldCoin = 0;
+                templateRow.IsDownloaded = false;
+                dtTemp.AddTemplateViewRow(templateRow);
             }
             return dtTemp;
         }
@@ -551,8 +551,7 @@ namespace UI
                         return;
                     }
                 }
-                TemplateViewDataTable dtSelectedAnimation = new TemplateViewDataTable();
-                dtSelectedAnimation = viewUploaded.SelectedTemplateItems;
+                TemplateViewDataTable dtSelectedAnimation = viewUploaded.SelectedTemplateItems;
 
                 // An empty selection is handled the same two ways, bubble or dialog. The method
                 // then returns without asking for confirmation.

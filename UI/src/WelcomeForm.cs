@@ -292,13 +292,13 @@ namespace UI
             Process.Start(url);
         }
 
-        public void FormLoad(bool ret)
+        public void FormLoad(bool skipAutoLogin)
         {
             UtilFunc.ControlTrans(pbxTips, pbxTips.BackgroundImage);
 
             UtilFunc.ControlTrans(pbxTipsB, pbxTipsB.BackgroundImage);
 
-            loginForm.FormLoad(ret);
+            loginForm.FormLoad(skipAutoLogin);
         }
 
         #region 超链接

@@ -551,12 +551,12 @@ namespace UserControls
 
         private UserInfoDataTable GetUserInfo(string userName)
         {
-            DBCommon DBcom = new DBCommon();
+            DBCommon dbCommon = new DBCommon();
             UserInfoTableAdapter ta = new UserInfoTableAdapter();
-            DBcom.Open();
-            UserInfoDataTable UserInfo = (UserInfoDataTable)DBcom.ExecuteQuery<UserInfoDataTable>(ta.PrepareSelectByUserNameCommand(DBcom, userName));
-            DBcom.Close();
-            return UserInfo;
+            dbCommon.Open();
+            UserInfoDataTable userInfo = dbCommon.ExecuteQuery<UserInfoDataTable>(ta.PrepareSelectByUserNameCommand(dbCommon, userName));
+            dbCommon.Close();
+            return userInfo;
         }
 
         #region  防止窗口闪烁
