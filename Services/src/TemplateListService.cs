@@ -51,7 +51,7 @@ namespace Services
             // A type outside 1 to 4 is silently dropped.
             foreach (BuyTemplateInfoRow downloadTemplateRow in buyTemplateInfoDataTable)
             {
-                TemplateFileRow templateRow = templateFile.FindByUserNameIdType(userName, downloadTemplateRow.Id, (int)downloadTemplateRow.Type);
+                TemplateFileRow templateRow = templateFile.FindByUserNameIdType(userName, downloadTemplateRow.Id, downloadTemplateRow.Type);
                 // No local row for this user, id and type, so the template is not downloaded. The
                 // server name and preview image URL are shown, and the last flag is false.
                 if (templateRow == null)
@@ -59,25 +59,25 @@ namespace Services
                     switch (downloadTemplateRow.Type)
                     {
                         case 1:
-                            templateViewDataTable[0].AddTemplateViewRow(downloadTemplateRow.UserName, (int)downloadTemplateRow.Type, downloadTemplateRow.Id,
+                            templateViewDataTable[0].AddTemplateViewRow(downloadTemplateRow.UserName, downloadTemplateRow.Type, downloadTemplateRow.Id,
                                 downloadTemplateRow.Name, downloadTemplateRow.PreviewImgUrl1,
                                 0, downloadTemplateRow.TemplateUrl, "", "", "", "", "", "", false, false);
                             break;
 
                         case 4:
-                            templateViewDataTable[1].AddTemplateViewRow(downloadTemplateRow.UserName, (int)downloadTemplateRow.Type, downloadTemplateRow.Id,
+                            templateViewDataTable[1].AddTemplateViewRow(downloadTemplateRow.UserName, downloadTemplateRow.Type, downloadTemplateRow.Id,
                                 downloadTemplateRow.Name, downloadTemplateRow.PreviewImgUrl1,
                                 0, downloadTemplateRow.TemplateUrl, "", "", "", "", "", "", false, false);
                             break;
 
                         case 3:
-                            templateViewDataTable[2].AddTemplateViewRow(downloadTemplateRow.UserName, (int)downloadTemplateRow.Type, downloadTemplateRow.Id,
+                            templateViewDataTable[2].AddTemplateViewRow(downloadTemplateRow.UserName, downloadTemplateRow.Type, downloadTemplateRow.Id,
                                 downloadTemplateRow.Name, downloadTemplateRow.PreviewImgUrl1,
                                 0, downloadTemplateRow.TemplateUrl, "", "", "", "", "", "", false, false);
                             break;
 
                         case 2:
-                            templateViewDataTable[3].AddTemplateViewRow(downloadTemplateRow.UserName, (int)downloadTemplateRow.Type, downloadTemplateRow.Id,
+                            templateViewDataTable[3].AddTemplateViewRow(downloadTemplateRow.UserName, downloadTemplateRow.Type, downloadTemplateRow.Id,
                                 downloadTemplateRow.Name, downloadTemplateRow.PreviewImgUrl1,
                                 0, downloadTemplateRow.TemplateUrl, "", "", "", "", "", "", false, false);
                             break;

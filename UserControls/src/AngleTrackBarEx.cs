@@ -109,7 +109,7 @@ namespace UserControls
             {
                 if (value != null)
                 {
-                    pbxBtn.BackgroundImage = new Bitmap((Image)value, pbxBtn.Width, pbxBtn.Height);
+                    pbxBtn.BackgroundImage = new Bitmap(value, pbxBtn.Width, pbxBtn.Height);
                 }
             }
         }
@@ -168,8 +168,7 @@ namespace UserControls
         {
             if (clickFlag)
             {
-                Point p = new Point();
-                p = MousePosition;
+                Point p = MousePosition;
 
                 int nowlocation;
                 nowlocation = pbxBtn.Location.X + p.X - oldX;

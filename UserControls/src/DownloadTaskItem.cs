@@ -229,9 +229,7 @@ public class DownloadTaskItem : UserControl {
   /// </summary>
   public void StartThread() {
     if (this.taskType == TaskItemType.DownloadItem) {
-      String p1 = uri.ToString();
-      String[] p2 = new String[]{p1, fileName};
-      thread.Start(p2);
+      thread.Start(new String[]{uri.ToString(), fileName});
     } else {
       thread.Start(filePath);
     }

@@ -61,7 +61,7 @@ namespace UserControls
                     // The bitmap is scaled to the OK label's size at the moment of assignment, for
                     // example 65 x 27 with the designer layout. A later resize of the label does
                     // not rescale it. A null value is ignored, and the property has no getter.
-                    btnOK.Image = new Bitmap((Image)value, btnOK.Width, btnOK.Height);
+                    btnOK.Image = new Bitmap(value, btnOK.Width, btnOK.Height);
                 }
             }
         }

@@ -95,7 +95,7 @@ namespace UserControls
             {
                 if (value != null)
                 {
-                    pbxBtn.BackgroundImage = (Bitmap)new Bitmap(value, pbxBtn.Width, pbxBtn.Height);
+                    pbxBtn.BackgroundImage = new Bitmap(value, pbxBtn.Width, pbxBtn.Height);
                 }
             }
         }
@@ -141,8 +141,7 @@ namespace UserControls
         {
             if (clickFlag)
             {               
-                Point currentPoint = new Point();
-                currentPoint = Control.MousePosition;
+                Point currentPoint = Control.MousePosition;
                 // Control.MousePosition gives screen coordinates, so the delta does not shift as
                 // the knob itself moves under the cursor.
                 int newY = pbxBtn.Location.Y + currentPoint.Y - oldY;

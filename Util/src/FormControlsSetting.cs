@@ -156,7 +156,7 @@ namespace Util
             //加载Xml文件
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(fileName);
-            XmlNode formConfNode = (XmlNode)(xmlDoc.SelectSingleNode("FormConfig"));
+            XmlNode formConfNode = xmlDoc.SelectSingleNode("FormConfig");
             //默认父节点为Form节点
             XmlNode formNode = formConfNode.SelectSingleNode("FormConfig/Form");
             AddXmlElement(xmlDoc, formConfNode, formNode, form);
