@@ -369,11 +369,9 @@ public class DownloadTaskItem : UserControl {
 
       DBCommon dbCommon = new DBCommon();
       dbCommon.Open();
-      bool pending = false;
       bool undone = false;
       try {
       dbCommon.BeginTransaction();
-      pending = true;
       // The insert stays uncommitted until the server accepts the report (empty reply). Any other
       // reply rolls it back and deletes the encrypted file, so database and disk agree. Without a
       // session key, the insert is committed with no report.
@@ -385,11 +383,9 @@ public class DownloadTaskItem : UserControl {
                           HttpServiceManager.Result.OK);
           if (String.IsNullOrEmpty(ret)) {
               dbCommon.Commit();
-              pending = false;
             this.BeginInvoke(successStatus, new Object[] {MessageOutput.GetMessageById("M011")});
           } else {
               dbCommon.RollBack();
-              pending = false;
               undone = true;
               File.Delete(destPath);
             // "220" gets its own message. Every other non-empty reply shows M030.
@@ -401,14 +397,12 @@ public class DownloadTaskItem : UserControl {
           }
         } else {
             dbCommon.Commit();
-            pending = false;
         }
 
       }
       } catch {
-        if (pending) {
-          dbCommon.RollBack();
-        }
+        // RollBack does nothing once the transaction was committed or rolled back.
+        dbCommon.RollBack();
         throw;
       } finally {
         dbCommon.Close();
