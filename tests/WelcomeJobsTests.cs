@@ -151,9 +151,11 @@ namespace Tests
             Assert.True(Field<CheckBox>(Login, "chkRememberInfo").Checked);
             AppHarness.SignIn(main, me, "secret1");
             Assert.Equal(me, Config.GetConfig().UserName);
-            Assert.Equal("secret1", new LoginService().SearchUserInfo(me)[0].Password);
-            Assert.Equal("other12", new LoginService().SearchUserInfo(other)[0].Password);
+            // The kept passwords are not plain text, neither in the database nor in the settings.
+            Assert.DoesNotContain("secret1", new LoginService().SearchUserInfo(me)[0].Password);
+            Assert.DoesNotContain("other12", new LoginService().SearchUserInfo(other)[0].Password);
             Assert.Equal(me, Setting("UserName"));
+            Assert.DoesNotContain("secret1", (string)Setting("PassWord"));
             Assert.True((bool)Setting("IsChkAutoLogin"));
 
             // Signed out again, the login panel offers the account just saved too, without a restart.

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using DataManager;
 using HttpServices;
@@ -69,7 +71,7 @@ namespace UI
             {
                 this.chkRememberInfo.Checked = true;
             }
-            this.txtboxPassword.Text = Properties.Settings.Default.PassWord;
+            this.txtboxPassword.Text = UnprotectPassword(Properties.Settings.Default.PassWord);
             labLoginErrorInfo.Text = "";
             if (!skipAutoLogin)
             {
@@ -101,7 +103,7 @@ namespace UI
             }
             else
             {
-                this.txtboxPassword.Text = dtDataSource[comboBox1.SelectedIndex].Password;
+                this.txtboxPassword.Text = UnprotectPassword(dtDataSource[comboBox1.SelectedIndex].Password);
             }
         }
         #endregion
@@ -151,7 +153,7 @@ namespace UI
                     HttpServiceManager.userInfo = userInfo;
                     if (chkRememberInfo.Checked == true)
                     {
-                        userInfo.Password = password;
+                        userInfo.Password = ProtectPassword(password);
                         DB.Open();
                         DB.BeginTransaction();
                         //如果自动登录
@@ -165,7 +167,7 @@ namespace UI
                                 return;
                             }
                             Properties.Settings.Default.UserName = userInfo.UserName;
-                            Properties.Settings.Default.PassWord = password;
+                            Properties.Settings.Default.PassWord = userInfo.Password;
                             Properties.Settings.Default.IsChkUserInfo = chkDefaultLoad.Checked;
                             Properties.Settings.Default.IsChkAutoLogin = chkDefaultLoad.Checked;
                         }
@@ -179,7 +181,7 @@ namespace UI
                                 return;
                             }
                             Properties.Settings.Default.UserName = userInfo.UserName;
-                            Properties.Settings.Default.PassWord = password;
+                            Properties.Settings.Default.PassWord = userInfo.Password;
                             Properties.Settings.Default.IsChkUserInfo = chkRememberInfo.Checked;
                             Properties.Settings.Default.IsChkAutoLogin = false;
                         }
@@ -303,7 +305,7 @@ namespace UI
                     HttpServiceManager.userInfo = userInfo;
                     if (chkRememberInfo.Checked == true)
                     {
-                        userInfo.Password = password;
+                        userInfo.Password = ProtectPassword(password);
                         DB.Open();
                         DB.BeginTransaction();
                         //如果自动登录
@@ -317,7 +319,7 @@ namespace UI
                                 return;
                             }
                             Properties.Settings.Default.UserName = userInfo.UserName;
-                            Properties.Settings.Default.PassWord = password;
+                            Properties.Settings.Default.PassWord = userInfo.Password;
                             Properties.Settings.Default.IsChkUserInfo = chkDefaultLoad.Checked;
                             Properties.Settings.Default.IsChkAutoLogin = chkDefaultLoad.Checked;
                         }
@@ -331,7 +333,7 @@ namespace UI
                                 return;
                             }
                             Properties.Settings.Default.UserName = userInfo.UserName;
-                            Properties.Settings.Default.PassWord = password;
+                            Properties.Settings.Default.PassWord = userInfo.Password;
                             Properties.Settings.Default.IsChkUserInfo = chkRememberInfo.Checked;
                             Properties.Settings.Default.IsChkAutoLogin = false;
                         }
@@ -501,7 +503,33 @@ namespace UI
             {
                 return;
             }
-            this.txtboxPassword.Text = dtDataSource[comboBox1.SelectedIndex].Password;
+            this.txtboxPassword.Text = UnprotectPassword(dtDataSource[comboBox1.SelectedIndex].Password);
+        }
+        #endregion
+
+        #region 保存するパスワード
+        /// <summary>
+        /// The password as the settings file and the local database keep it: encrypted for the
+        /// current user.
+        /// </summary>
+        private static string ProtectPassword(string password)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// A kept password in plain text. A value kept before it was encrypted is returned as it is.
+        /// </summary>
+        private static string UnprotectPassword(string saved)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(saved), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                return saved;
+            }
         }
         #endregion
 
