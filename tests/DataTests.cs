@@ -166,6 +166,26 @@ namespace Tests
         }
 
         [Fact]
+        public void MessagesThatFailToSaveAreRolledBackAndTheStoreStaysWritable()
+        {
+            var service = new Services.MessageListService();
+            var messages = new SNSMessageDataTable();
+            AddMessage(messages, "alice", 1, "23", "201401021200");
+            service.SaveMessage(messages);
+
+            // A new message and one whose id is stored already: the second insert fails.
+            messages.Clear();
+            AddMessage(messages, "alice", 2, "23", "201401031200");
+            AddMessage(messages, "alice", 1, "21", "201401041200");
+            Assert.ThrowsAny<System.Data.Common.DbException>(() => service.SaveMessage(messages));
+
+            messages.Clear();
+            AddMessage(messages, "alice", 3, "23", "201401051200");
+            service.SaveMessage(messages);
+            Assert.Equal(new[] { 1, 3 }, service.GetSNSMessageFromDB("alice").Cast<SNSMessageRow>().Select(r => r.Id).ToArray());
+        }
+
+        [Fact]
         public void NewIdFollowsTheHighestStoredId()
         {
             var adapter = new AnimationFileTableAdapter();

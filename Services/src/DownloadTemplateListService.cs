@@ -276,18 +276,24 @@ namespace Services
             TemplateDownloadTableAdapter table = new TemplateDownloadTableAdapter();
 
             dbCommon.Open();
-            dbCommon.BeginTransaction();
-
-            dbCommon.ExecuteNonQuery("DELETE FROM TemplateDownload");
-
-            for (int index = 0; index < dtTemplateDownload.Count; index++)
+            try
             {
-                dbCommon.ExecuteNonQuery(table.PrepareInsertCommand(dbCommon, dtTemplateDownload, index));
+                dbCommon.BeginTransaction();
+
+                dbCommon.ExecuteNonQuery("DELETE FROM TemplateDownload");
+
+                for (int index = 0; index < dtTemplateDownload.Count; index++)
+                {
+                    dbCommon.ExecuteNonQuery(table.PrepareInsertCommand(dbCommon, dtTemplateDownload, index));
+                }
+
+                dbCommon.Commit();
             }
-
-            dbCommon.Commit();
-
-            dbCommon.Close();
+            finally
+            {
+                // Close rolls back a transaction that a failed insert left open.
+                dbCommon.Close();
+            }
         }
 
         public TemplateDownloadDataTable GetAllTemplateDownloadData()

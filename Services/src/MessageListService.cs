@@ -101,15 +101,22 @@ namespace Services
             SNSMessageTableAdapter snsMessageTable = new SNSMessageTableAdapter();
 
             db.Open();
-            db.BeginTransaction();
-
-            for (int index = 0; index < snsMessageData.Count; index++)
+            try
             {
-                db.ExecuteNonQuery(snsMessageTable.PrepareInsertCommand(db, snsMessageData, index));
-            }
+                db.BeginTransaction();
 
-            db.Commit();
-            db.Close();
+                for (int index = 0; index < snsMessageData.Count; index++)
+                {
+                    db.ExecuteNonQuery(snsMessageTable.PrepareInsertCommand(db, snsMessageData, index));
+                }
+
+                db.Commit();
+            }
+            finally
+            {
+                // Close rolls back a transaction that a failed insert left open.
+                db.Close();
+            }
 
         }
 
