@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Services;
 using UI;
@@ -299,6 +300,9 @@ namespace Tests
             view.templateItems.First(t => t.Visible && t.TemplateId == second).IsChecked = true;
             AppHarness.Click(store, "lblDownload_Click");
             item = (DownloadTaskItem)items.Controls[0];
+            // A click on the item's body deletes nothing; only its delete button does.
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { EventArgs.Empty });
+            Assert.Contains(item, items.Controls.Cast<Control>());
             Assert.True(AppHarness.Pump(() => local.CheckTemplateIsExists(user, 3, second)));
             Assert.True(AppHarness.Pump(() => AppHarness.Get<Label>(item, "labStatus").Text == MessageService.MessageOutput.GetMessageById("M011")));
             Assert.Equal("Kept", AppHarness.Get<Label>(item, "labName").Text);

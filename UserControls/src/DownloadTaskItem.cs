@@ -268,8 +268,7 @@ public class DownloadTaskItem : UserControl {
 
   private void btnDelete_Click(object sender, EventArgs e) {
     // Abort raises ThreadAbortException in the worker. The bare catch there shows M030 and still
-    // raises DownloadCompleted before the abort continues. Clicking the item body also comes here,
-    // because this.Click is wired to this handler.
+    // raises DownloadCompleted before the abort continues.
     this.thread.Abort();
     OnButtonClick(new EventArgs());
   }
@@ -569,7 +568,6 @@ public class DownloadTaskItem : UserControl {
     this.Name = "DownloadTaskItem";
     this.Padding = new Padding(0, 1, 0, 1);
     this.Size = new Size(271, 70);
-    this.Click += new EventHandler(this.btnDelete_Click);
     ((ISupportInitialize)(this.pbxDwnOrUp)).EndInit();
     ((ISupportInitialize)(this.btnDelete)).EndInit();
     this.ResumeLayout(false);
