@@ -264,12 +264,13 @@ namespace UserControls
         /// </summary>
         private void doDownload(object obj)
         {
+            WebResponse response = null;
             try
             {
                 string[] args = (string[])obj;
                 WebRequest request = WebRequest.Create(new Uri(args[0]));
                 request.Method = "GET";
-                WebResponse response = request.GetResponse();
+                response = request.GetResponse();
                 Stream input = response.GetResponseStream();
                 byte[] buffer = new byte[1024 * 100];
                 int read;
@@ -373,6 +374,14 @@ namespace UserControls
                 this.BeginInvoke(this.btd, new object[] { MessageService.MessageOutput.GetMessageById("M062") });
                 this.BeginInvoke(this.bed, new object[] { true });
                 this.state = DownloadTaskItem.TaskState.Undo;
+            }
+            finally
+            {
+                // A failed read also gives the connection back.
+                if (response != null)
+                {
+                    response.Close();
+                }
             }
         }
 
